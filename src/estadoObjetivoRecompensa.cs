@@ -1,0 +1,64 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+public class estadoObjetivoRecompensa : MonoBehaviour {
+
+	public Sprite si;
+	public Sprite no;
+
+	public string modoEstado;
+
+
+	private Image icono;
+
+	// Use this for initialization
+	void Start () {
+		icono = GetComponent<Image>();
+	}
+	
+	// Update is called once per frame
+	void Update () {
+	
+		// Refreshes only on frames where fixedTime is an exact multiple of 0.5, not every frame.
+		if(Time.fixedTime%0.5==0){
+			actualizar();
+		}
+	
+	}
+
+	/// <summary>
+	/// modoEstado chooses which flag of the current level (Nivel.nivelID) to show, where 1 means
+	/// done. An unknown mode leaves the sprite as is.
+	/// </summary>
+	private void actualizar(){
+
+		if(modoEstado.Equals("objetivo1")){
+			if(PerfilJugador.MiNivel[Nivel.nivelID].completoObjetivo1==1){
+				icono.sprite = si;
+			} else {
+				icono.sprite = no;
+			}
+		} else if(modoEstado.Equals("objetivo2")){
+			if(PerfilJugador.MiNivel[Nivel.nivelID].completoObjetivo2==1){
+				icono.sprite = si;
+			} else {
+				icono.sprite = no;
+			}
+		} else if(modoEstado.Equals("recompensa1")){
+			if(PerfilJugador.MiNivel[Nivel.nivelID].desbloqueadaRecompensa1==1){
+				icono.sprite = si;
+			} else {
+				icono.sprite = no;
+			}
+		} else if(modoEstado.Equals("recompensa2")){
+			if(PerfilJugador.MiNivel[Nivel.nivelID].desbloqueadaRecompensa2==1){
+				icono.sprite = si;
+			} else {
+				icono.sprite = no;
+			}
+		}
+
+	}
+
+
+}

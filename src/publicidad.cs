@@ -1,0 +1,105 @@
+using UnityEngine;
+
+/// <summary>
+/// Ad hooks: only bannerVisible changes state, the handlers just log.
+/// </summary>
+public class publicidad : MonoBehaviour
+{
+    /// <summary>
+    /// Static, so the count is kept across scene loads.
+    /// </summary>
+    public static int contadorPartidas;
+    public static bool bannerVisible=false;
+
+
+    // Use this for initialization
+    void Start ()
+    {
+    }
+
+	// Banners
+
+	public void RequestBanner()
+	{
+		string adUnitId = "ca-app-pub-XXXXXXXXXXXXXXXX/XXXXXXXXXX";
+	}
+	
+	// Interstitial
+	public void RequestInterstitial()
+	{
+		string adUnitId = "ca-app-pub-XXXXXXXXXXXXXXXX/YYYYYYYYYY";
+	}
+
+	public void ShowInterstitial()
+	{
+	}
+
+	public void ShowBanner()
+	{
+		// Records the state only; no banner is shown here.
+		bannerVisible=true;
+	}
+
+	public void HideBanner()
+	{
+		bannerVisible=false;
+	}
+
+	#region Banner callback handlers
+	
+	public void HandleAdLoaded(object sender, System.EventArgs args)
+	{
+		print("HandleAdLoaded event received.");
+	}
+	
+	public void HandleAdOpened(object sender, System.EventArgs args)
+	{
+		print("HandleAdOpened event received");
+	}
+	
+	void HandleAdClosing(object sender, System.EventArgs args)
+	{
+		print("HandleAdClosing event received");
+	}
+	
+	public void HandleAdClosed(object sender, System.EventArgs args)
+	{
+		print("HandleAdClosed event received");
+	}
+	
+	public void HandleAdLeftApplication(object sender, System.EventArgs args)
+	{
+		print("HandleAdLeftApplication event received");
+	}
+	
+	#endregion
+
+	#region Interstitial callback handlers
+	
+	public void HandleInterstitialLoaded(object sender, System.EventArgs args)
+	{
+		print("HandleInterstitialLoaded event received.");
+	}
+	
+	public void HandleInterstitialOpened(object sender, System.EventArgs args)
+	{
+		print("HandleInterstitialOpened event received");
+	}
+	
+	void HandleInterstitialClosing(object sender, System.EventArgs args)
+	{
+		print("HandleInterstitialClosing event received");
+	}
+	
+	public void HandleInterstitialClosed(object sender, System.EventArgs args)
+	{
+		print("HandleInterstitialClosed event received");
+	}
+	
+	public void HandleInterstitialLeftApplication(object sender, System.EventArgs args)
+	{
+		print("HandleInterstitialLeftApplication event received");
+	}
+	
+	#endregion
+}
