@@ -154,24 +154,12 @@ public class idioma : MonoBehaviour {
 
 	}
 	/// <summary>
-	/// Matches only these exact, case-sensitive keys. Any other input, including null, returns the
-	/// fixed fallback text instead of the input.
+	/// The same translation as idiomaV2.textoTraducido: the text in idiomaActual, or the input when
+	/// it has none.
 	/// </summary>
 	public static string getTextoTraducido(string textoOriginal)
 	{
-		switch (textoOriginal)
-		{
-		    case "Contra Reloj":
-			return "Contra Reloj";
-			case "Carrera":
-			return "[ES]Carrera";
-		    case "Estacionar":
-			return "Estacionar";
-		    case "Circuito":
-			return "[ES]Circuito";
-			default:
-			return "Sin Tradicion";
-		}
+		return idiomaV2.textoTraducido(textoOriginal);
 	}
 	/// <summary>
 	/// Reads PerfilJugador.miIdioma: 0 Spanish, 1 English, 2 French, 3 Portuguese, 4 German. Any
@@ -632,7 +620,7 @@ public class idioma : MonoBehaviour {
 			manual="Handbuch";
 			entrega_mercancia_sin_dano ="Liefern Pakete ohne Schaden";
 			
-			accesorios="acessórios";
+			accesorios="Zubehör";
 		
 			// German does not set quiere_comprar_este_item, menu_seleccion_nivel, progreso or the
 			// totals, so those keep the previous language's text.

@@ -12,12 +12,8 @@ public class listaTextoXML {
 	[XmlArray("textos"), XmlArrayItem("texto")]
 	public List<TextoXML> textos = new List<TextoXML>();
 	
-	/// <summary>
-	/// Options are read as TextoXML, so they carry id, personaje, expresion and dialogo rather than
-	/// nodo or accion.
-	/// </summary>
 	[XmlArray("opciones"), XmlArrayItem("opcion")]
-	public List<TextoXML> opcion = new List<TextoXML>();
+	public List<opcionXML> opcion = new List<opcionXML>();
 	
 	
 	// **************************

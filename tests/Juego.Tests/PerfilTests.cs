@@ -1,0 +1,24 @@
+using UnityEngine;
+using Xunit;
+
+public class PerfilTests : Escena
+{
+	[Fact]
+	public void PrimerInicioGuardaElPerfilYElSiguienteLoCarga()
+	{
+		Crear("Perfil", typeof(PerfilJugador), typeof(fileManager));
+		Host.Run(1);
+		Assert.Equal(5000, PlayerPrefs.GetInt("credito"));
+		Assert.Equal("jugador", PlayerPrefs.GetString("nombre"));
+
+		PerfilJugador.credito = 1234;
+		PlayerPrefs.SetInt("credito", 777);
+		PlayerPrefs.Save();
+		PlayerPrefs.Reload();
+		Host.Reset(false);
+		variablesGolbales.juegoCargado = false;
+		Crear("Perfil", typeof(PerfilJugador), typeof(fileManager));
+		Host.Run(1);
+		Assert.Equal(777, PerfilJugador.credito);
+	}
+}
