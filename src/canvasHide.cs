@@ -12,9 +12,7 @@ public class canvasHide : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
 		canvas = GetComponent<CanvasGroup>();
-		// espera is treated as an absolute Time.time deadline, so a value of 2 fades from two
-		// seconds after scene start, not after spawn.
-		espera=Time.deltaTime+espera;
+		espera=Time.time+espera;
 		GetComponent<RectTransform> ().localScale = new Vector3 (1,1,1);
 	}
 	

@@ -31,12 +31,12 @@ public class infiniteScrollControl : MonoBehaviour {
 		// Direction 1 is up and -1 is down. Any other value does nothing.
 		case 1:
 			Debug.Log("UPPING");
-			temp = GetComponentsInChildren<GameObject>()[panels.Count-1];
+			temp = transform.GetChild(panels.Count-1).gameObject;
 			temp.transform.SetAsFirstSibling();
 			break;
 		case -1:
 			Debug.Log("DOWNING");
-			temp = GetComponentsInChildren<GameObject>()[0];
+			temp = transform.GetChild(0).gameObject;
 			temp.transform.SetAsLastSibling();
 			break;
 		default:
