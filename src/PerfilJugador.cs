@@ -255,7 +255,7 @@ public class PerfilJugador : MonoBehaviour {
 			presicionManejo -=.1F;
 		}
 		if(!mejoraPerfil[18].bloqueado){
-			presicionManejo -=-.1F;
+			presicionManejo -=.1F;
 		}
 		
 		

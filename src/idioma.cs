@@ -523,8 +523,7 @@ public class idioma : MonoBehaviour {
 			manual="Manual";
 			entrega_mercancia_sin_dano ="Entregar pacotes sem danos";
 			
-			// Portuguese does not set accesorios, so item names from index 51 up use the accessory
-			// word of the language set before.
+			accesorios="acessórios";
 			quiere_comprar_este_item="Buy Item ?";
 			menu_seleccion_nivel="Select Level";
 						

@@ -11,6 +11,11 @@ public class PerfilTests : Escena
 		Assert.Equal(5000, PlayerPrefs.GetInt("credito"));
 		Assert.Equal("jugador", PlayerPrefs.GetString("nombre"));
 
+		PerfilJugador.miIdioma = 0;
+		for (int i = 16; i <= 18; i++) PerfilJugador.mejoraPerfil[i].bloqueado = false;
+		new PerfilJugador().guardarPerfil();
+		PerfilJugador.miIdioma = 1;
+		idioma.salir = "Exit";
 		PerfilJugador.credito = 1234;
 		PlayerPrefs.SetInt("credito", 777);
 		PlayerPrefs.Save();
@@ -20,5 +25,8 @@ public class PerfilTests : Escena
 		Crear("Perfil", typeof(PerfilJugador), typeof(fileManager));
 		Host.Run(1);
 		Assert.Equal(777, PerfilJugador.credito);
+		Assert.Equal(0, PerfilJugador.miIdioma);
+		Assert.Equal("Salir", idioma.salir);
+		Assert.Equal(-0.5f, PerfilJugador.presicionManejo, 3);
 	}
 }
