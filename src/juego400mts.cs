@@ -152,8 +152,8 @@ public class juego400mts : MonoBehaviour {
 		automatico = false;
 
 		//limites en tiempo
-		toquesPartida = 0;
-		poderesPartida = 0;
+		juego.toquesPartida = 0;
+		juego.poderesPartida = 0;
 
 
 		// Five-second countdown after the bet; physics and the rival stay frozen until it reaches
@@ -332,7 +332,7 @@ public class juego400mts : MonoBehaviour {
 		if (carroRandom == 0){
 			//carro random
 			idCarro = Random.Range(0, PerfilJugador.limiteCarrosDesbloqueados);
-			idCarro = NavegarCarros.listaIdCArros[ idCarro ] + 30;
+			idCarro = NavegarCarros.listaIdCArros[ idCarro ] % 30 + 30;
 			jugador2 = navegar.selecconarCarro( idCarro , false);
 		}else{
 			//mismo carro

@@ -89,7 +89,7 @@ namespace UnityEngine
 				transform = rt;
 				return rt;
 			}
-			var c = (Component)Activator.CreateInstance(type, true);
+			var c = NewComponent(type);
 			Attach(c);
 			if (activeInHierarchy && !awaitingActivation && c is MonoBehaviour mb) mb.Wake();
 			return c;

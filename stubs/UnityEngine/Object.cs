@@ -79,6 +79,19 @@ namespace UnityEngine
 			return copy;
 		}
 
+		/// <summary>Makes a component as Unity does: a script with no parameterless constructor is still made,
+		/// its own fields left unset, and the engine's base classes set up.</summary>
+		internal static Component NewComponent(Type type)
+		{
+			const BindingFlags all = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
+			if (type.GetConstructor(all, null, Type.EmptyTypes, null) != null) return (Component)Activator.CreateInstance(type, true);
+			object c = System.Runtime.CompilerServices.RuntimeHelpers.GetUninitializedObject(type);
+			Type b = type.BaseType;
+			while (b.GetConstructor(all, null, Type.EmptyTypes, null) == null) b = b.BaseType;
+			b.GetConstructor(all, null, Type.EmptyTypes, null).Invoke(c, null);
+			return (Component)c;
+		}
+
 		static Object Clone(Object original, object unused)
 		{
 			if (!Alive(original)) throw new ArgumentException("The Object you want to instantiate is null.");
@@ -114,7 +127,7 @@ namespace UnityEngine
 			foreach (Component c in go.components)
 			{
 				if (c is Transform) continue;
-				var n = (Component)Activator.CreateInstance(c.GetType(), true);
+				var n = NewComponent(c.GetType());
 				if (c is Behaviour b) ((Behaviour)n).enabledField = b.enabled;
 				copy.Attach(n);
 				map[c] = n;
