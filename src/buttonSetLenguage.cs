@@ -2,9 +2,9 @@ using UnityEngine;
 
 public class buttonSetLenguage : MonoBehaviour {
 	/// <summary>
-	/// Never assigned here, so click sets the language to null unless something else fills it.
+	/// Set in the scene to one of idioma's language names ("Español", "English", ...).
 	/// </summary>
-	string lenguage;
+	public string lenguage;
 	// Use this for initialization
 	void Start () {
 	
