@@ -19,9 +19,7 @@ public class admobHandler : MonoBehaviour {
 			if ( adState.Equals("incentivized_result_complete") ) {
 				// The user has watched the entire video and should be given a reward.
 				variablesGlobales4x4.jugador.agregarDinero(variablesGlobales4x4.spinPrice*3);
-				// The text builds its number separately as two times spinPrice, so it does not
-				// follow the credited sum.
-				variablesGlobales4x4.descripcionPremio = idioma.descriptionPrizeVideo + " "+(variablesGlobales4x4.spinPrice*2)+" "+idioma.creditos;
+				variablesGlobales4x4.descripcionPremio = idioma.descriptionPrizeVideo + " "+(variablesGlobales4x4.spinPrice*3)+" "+idioma.creditos;
 				// Icon id 100 is the same one the roulette uses for coin prizes.
 				prizePopUp.BroadcastMessage("updateIcon",100);
 				prizePopUp.BroadcastMessage("showMenu");

@@ -32,9 +32,14 @@ public class manejadorDeCompraStoreKit : MonoBehaviour
 	public void mostrarTienda()
 	{
 		   string[] p = AppStoreIDs; 
+		   Store.AppStore.ShowProducts(p);
 	}
 	public void comprarProducto(string productIdentifier)
 	{
-		
+		if(Store.AppStore.Buy(productIdentifier)){
+			if(productIdentifier == AppStoreIDs[0]) variablesGlobales4x4.jugador.compra1(1);
+			if(productIdentifier == AppStoreIDs[1]) variablesGlobales4x4.jugador.compra2(1);
+			if(productIdentifier == AppStoreIDs[2]) variablesGlobales4x4.jugador.compra3(1);
+		}
 	}
 }

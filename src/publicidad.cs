@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Ad hooks: only bannerVisible changes state, the handlers just log.
+/// Ad hooks: asks the ad service for the banner and the interstitial; the handlers just log.
 /// </summary>
 public class publicidad : MonoBehaviour
 {
@@ -10,11 +10,14 @@ public class publicidad : MonoBehaviour
     /// </summary>
     public static int contadorPartidas;
     public static bool bannerVisible=false;
+	private Ads.Banner bannerView;
+	private Ads.Interstitial interstitial;
 
 
     // Use this for initialization
     void Start ()
     {
+		RequestBanner();
     }
 
 	// Banners
@@ -22,26 +25,37 @@ public class publicidad : MonoBehaviour
 	public void RequestBanner()
 	{
 		string adUnitId = "ca-app-pub-XXXXXXXXXXXXXXXX/XXXXXXXXXX";
+		bannerView = new Ads.Banner(adUnitId);
+		bannerView.AdLoaded += HandleAdLoaded;
+		bannerView.Load();
 	}
 	
 	// Interstitial
 	public void RequestInterstitial()
 	{
 		string adUnitId = "ca-app-pub-XXXXXXXXXXXXXXXX/YYYYYYYYYY";
+		interstitial = new Ads.Interstitial(adUnitId);
+		interstitial.AdLoaded += HandleInterstitialLoaded;
+		interstitial.AdOpened += HandleInterstitialOpened;
+		interstitial.AdClosing += HandleInterstitialClosing;
+		interstitial.AdClosed += HandleInterstitialClosed;
+		interstitial.Load();
 	}
 
 	public void ShowInterstitial()
 	{
+		interstitial.Show();
 	}
 
 	public void ShowBanner()
 	{
-		// Records the state only; no banner is shown here.
+		bannerView.Show();
 		bannerVisible=true;
 	}
 
 	public void HideBanner()
 	{
+		bannerView.Hide();
 		bannerVisible=false;
 	}
 
