@@ -59,7 +59,7 @@ namespace UnityEngine
 			Time.unscaledDeltaTime = dt;
 			Time.unscaledTime += dt;
 			Time.deltaTime = dt * Time.timeScale;
-			Time.time += Time.deltaTime;
+			Time.time = (float)(Time.timeAsDouble += Time.deltaTime);
 			foreach (MonoBehaviour b in Running().Where(b => !b.started))
 			{
 				b.started = true;
@@ -67,7 +67,7 @@ namespace UnityEngine
 			}
 			while (Time.fixedTime + Time.fixedDeltaTime <= Time.time + 1e-5f && Time.timeScale > 0f)
 			{
-				Time.fixedTime += Time.fixedDeltaTime;
+				Time.fixedTime = (float)(Time.fixedTimeAsDouble += Time.fixedDeltaTime);
 				foreach (MonoBehaviour b in Running()) if (Alive(b)) b.Call("FixedUpdate");
 			}
 			foreach (MonoBehaviour b in Running()) if (Alive(b) && b.started) b.Call("Update");

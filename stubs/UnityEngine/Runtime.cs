@@ -11,11 +11,14 @@ namespace UnityEngine
 	public static class Time
 	{
 		public static float deltaTime, time, unscaledTime, unscaledDeltaTime, fixedTime;
+		// Kept as doubles as Unity keeps them; time and fixedTime are these cast down, so a sum of
+		// 0.02 steps lands on whole multiples (fixedTime % 0.5f == 0 every 25 steps).
+		public static double timeAsDouble, fixedTimeAsDouble;
 		public static float fixedDeltaTime = 0.02f;
 		public static float timeScale = 1f;
 		public static int frameCount { get { return Host.FrameCount; } }
 		public static float timeSinceLevelLoad { get { return time; } }
-		internal static void Reset() { deltaTime = time = unscaledTime = unscaledDeltaTime = fixedTime = 0f; fixedDeltaTime = 0.02f; timeScale = 1f; }
+		internal static void Reset() { deltaTime = time = unscaledTime = unscaledDeltaTime = fixedTime = 0f; timeAsDouble = fixedTimeAsDouble = 0; fixedDeltaTime = 0.02f; timeScale = 1f; }
 	}
 
 	public static class Debug
