@@ -124,6 +124,14 @@ public class ConfigurarCarros : MonoBehaviour {
 		parachoquesFijo  = PerfilJugador.MiCarro[NavegarCarros.listaIdCArros[NavegarCarros.actual]].idParachoques;
 		materialParacFijo = PerfilJugador.MiCarro[NavegarCarros.listaIdCArros[NavegarCarros.actual]].idMateriaParachoques;
 		nitroFijo = PerfilJugador.MiCarro[NavegarCarros.listaIdCArros[NavegarCarros.actual]].idNitro;
+        botonConfigura[] botoConfi = this.GetComponentsInChildren<botonConfigura>();
+        foreach (botonConfigura boto in botoConfi)
+        {
+            if (boto.idBoton >= 0 && boto.idBoton < 20)
+            {
+                boto.mostrar(1);
+            }
+        }
     }
     public void m_rines()
     {

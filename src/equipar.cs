@@ -27,6 +27,7 @@ public class equipar : MonoBehaviour {
 			ConfigurarCarros.parachoquesFijo = PerfilJugador.MiCarro[NavegarCarros.listaIdCArros[NavegarCarros.actual]].idParachoques;
 			ConfigurarCarros.reparacionFijo = PerfilJugador.MiCarro[NavegarCarros.listaIdCArros[NavegarCarros.actual]].idReparacion;
 			ConfigurarCarros.nitroFijo = PerfilJugador.MiCarro[NavegarCarros.listaIdCArros[NavegarCarros.actual]].idNitro;
+			ConfigurarCarros.materialParacFijo = PerfilJugador.MiCarro[NavegarCarros.listaIdCArros[NavegarCarros.actual]].idMateriaParachoques;
 			
 			
 			// Both branches raise this flag and reset the wheel counter.

@@ -11,8 +11,7 @@ public class infoVidaCarro : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		// Shows current over maximum resistance, such as "Vida: 40/100", indexing MiCarro by the
-		// list position actual.
-		creditosTotales.text = "Vida: "+PerfilJugador.MiCarro[NavegarCarros.actual].resitenciaActual+"/"+PerfilJugador.MiCarro[NavegarCarros.actual].resitencia;
+		// Shows current over maximum resistance, such as "Vida: 40/100".
+		creditosTotales.text = "Vida: "+PerfilJugador.MiCarro[NavegarCarros.listaIdCArros[NavegarCarros.actual]].resitenciaActual+"/"+PerfilJugador.MiCarro[NavegarCarros.listaIdCArros[NavegarCarros.actual]].resitencia;
 	}
 }
