@@ -337,25 +337,22 @@ public class ActualizarTexto : MonoBehaviour {
 			
 			int valor = 0;
 			for(int i=0;i < PerfilJugador.limiteDeCarros;i++){
-				valor += (int)(PerfilJugador.MiCarro[NavegarCarros.listaIdCArros[NavegarCarros.actual]].resitencia - PerfilJugador.MiCarro[NavegarCarros.listaIdCArros[NavegarCarros.actual]].resitenciaActual);
+				valor += (int)(PerfilJugador.MiCarro[i].resitencia - PerfilJugador.MiCarro[i].resitenciaActual);
 			}
 			
 
-			// Total wait is the missing durability multiplied by the seconds per unit of repair.
-			valor = valor* PerfilJugador.velocidadMecanido;
+			// Total wait is the missing durability multiplied by the seconds per unit of repair,
+			// less the seconds the mechanic has already worked on the next unit.
+			valor = valor* PerfilJugador.velocidadMecanido - variablesGolbales.segundosDesdeLaUltimaReparacion;
 
-			int horas = (int)(valor/60)/60/60;
-			int minutos = (int)(valor/60)/60;
-			int segundos = (int)(valor/60)%60;
+			int horas = (int)(valor/60)/60;
+			int minutos = (int)(valor/60)%60;
+			int segundos = (int)valor%60;
 			
 
 			
-			if(segundos == 0){
-				segundos=60;
-			}
-
 			if(valor > 0){
-				texto.text = "" +"0"+horas+":"+minutos+":"+(segundos - variablesGolbales.segundosDesdeLaUltimaReparacion)+""; 
+				texto.text = "" +"0"+horas+":"+minutos+":"+segundos+""; 
 			}else{
 				texto.text = "00:00:00";
 			}
