@@ -137,6 +137,7 @@ public class selectLevelButton : MonoBehaviour {
 
 	public void loadLevelId(int _id){
 		idIndex = _id;
+		configurarTexto();
 		loadLevelId();
 	}
 
