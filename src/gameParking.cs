@@ -143,7 +143,7 @@ public class gameParking : gameQuavoRo {
 		}
 
 
-		if (variablesGlobales4x4.currentLevel -1 > 0) {
+		if (variablesGlobales4x4.currentLevel -1 >= 0) {
 			nivelBase nivelJugador = new nivelBase();
 			// A fresh record, so against its defaults it takes these stars and this time as given.
 			// completo and desBloqueado are both 1.

@@ -45,19 +45,15 @@ public class Misiones4x4Tests : Escena
 		GameObject carro = Hijo(prefabs, "carro", typeof(BoxCollider), typeof(CarController), typeof(CarAIControl), typeof(CarUserControl),
 			typeof(AutoOwner), typeof(jugador), typeof(carroV1), typeof(mecanicaOponenteCarrera));
 		Hijo(carro, "carroceria", typeof(BoxCollider)).tag = "carroceria";
-		GameObject resultMenu = Crear("result", typeof(CanvasGroup), typeof(menu));
-		GameObject boton = Hijo(resultMenu, "nivel", typeof(Text), typeof(selectLevelButton));
-		resultado = De<selectLevelButton>(boton);
-		resultado.estrellas = new[] { 1, 2, 3 }.Select(i => De<Image>(Hijo(boton, "estrella" + i, typeof(Image)))).ToArray();
-		resultado.nivelTexto = De<Text>(boton);
-		resultado.mejorTiempo = De<Text>(Hijo(boton, "tiempo", typeof(Text)));
-		resultado.chargeScreen = De<menu>(Crear("cargando", typeof(CanvasGroup), typeof(menu)));
+		Crear("result", typeof(CanvasGroup), typeof(menu));
+		resultado = Boton(-1, De<menu>(Crear("cargando", typeof(CanvasGroup), typeof(menu))));
 		Crear("startPanel", typeof(CanvasGroup), typeof(menu));
 		Crear("TiempoTextUI", typeof(Text));
 		Crear("Objetivos", typeof(Text));
 		Crear("CanvasEditorHistoria");
-		De<messageHandler>(Crear("messageIDHanfler", typeof(messageHandler))).messagePrefab = Hijo(prefabs, "mensaje", typeof(Text), typeof(messageID));
-		De<messageHandler>(GameObject.Find("messageIDHanfler")).messagePrefabText = Hijo(prefabs, "aviso", typeof(Text), typeof(textoDinamico));
+		messageHandler mensajes = De<messageHandler>(Crear("messageIDHanfler", typeof(messageHandler)));
+		mensajes.messagePrefab = Hijo(prefabs, "mensaje", typeof(Text), typeof(messageID));
+		mensajes.messagePrefabText = Hijo(prefabs, "aviso", typeof(Text), typeof(textoDinamico));
 		GameObject brujula = new GameObject("brujula") { tag = "Brujula" };
 		Hijo(brujula, "flecha", typeof(MeshRenderer));
 		brujula b = brujula.AddComponent<brujula>();
@@ -180,6 +176,51 @@ public class Misiones4x4Tests : Escena
 		Assert.Equal("map2", UnityEngine.SceneManagement.SceneManager.Requested.Last());
 	}
 
+	[Fact]
+	public void Q3_ElRivalQueCierraLaVueltaPrimeroHacePerderYElMenuRepiteOSale()
+	{
+		Arrancar();
+		UnityEngine.SceneManagement.SceneManager.LoadScene("PruebaTerreno");
+		Host.Run(1);
+		variablesGlobales4x4.currentLevel = 101;
+		GameObject juego = Mapa(101, 120, 1, true);
+		game4x4 g = De<game4x4>(juego);
+		g.startGame();
+		Host.RunFor(2);
+		g.pauseGame();
+		string reloj = g.textTime.text;
+		Host.RunFor(2);
+		Assert.Equal(reloj, g.textTime.text);
+		g.continueGame();
+
+		Toca(Punto(juego, 1), "OnTriggerEnter", variablesGlobales4x4.carroOponente[0]);
+		Toca(Punto(juego, 0), "OnTriggerEnter", jugadorCarro);
+		Toca(Punto(juego, 1), "OnTriggerEnter", jugadorCarro);
+		Assert.True(De<menu>(GameObject.Find("result")).isOpen);
+		Assert.Equal(0, variablesGlobales4x4.jugador.getNivel(101).completo);
+		Assert.Equal(0, variablesGlobales4x4.jugador.getNivel(102).desBloqueado);
+		Assert.False(variablesGlobales4x4.nextLevel);
+
+		g.repeatGame();
+		g.mainMenu();
+		Assert.Equal(new[] { "PruebaTerreno", "PruebaTerreno", "GUI" }, UnityEngine.SceneManagement.SceneManager.Requested);
+	}
+
+	[Fact]
+	public void Q3_FueraDeTiempoTerminaSinEstrellasNiSiguienteNivel()
+	{
+		Arrancar();
+		variablesGlobales4x4.currentLevel = 5;
+		GameObject juego = Mapa(5, 10, 0);
+		De<game4x4>(juego).startGame();
+		Host.RunFor(12);
+		Toca(Punto(juego, 0), "OnTriggerEnter", jugadorCarro);
+		Toca(Punto(juego, 1), "OnTriggerEnter", jugadorCarro);
+		Assert.StartsWith(";5;1;0;12", PlayerPrefs.GetString("nivel5"));
+		Assert.Equal(0, variablesGlobales4x4.jugador.getNivel(6).desBloqueado);
+		Assert.False(variablesGlobales4x4.nextLevel);
+	}
+
 	static selectLevelButton Boton(int id, menu carga)
 	{
 		GameObject g = Crear("nivel" + id, typeof(Text), typeof(selectLevelButton));
@@ -250,5 +291,62 @@ public class Misiones4x4Tests : Escena
 		Host.RunFor(1.1f);
 		Assert.Equal(3, variablesGlobales4x4.currentLevelToShow);
 		Assert.Equal("PruebaTerreno", UnityEngine.SceneManagement.SceneManager.Requested.Last());
+	}
+
+	/// <summary>The parking map: gameParking and one level with two parking zones and one obstacle.</summary>
+	GameObject Estacionamiento(int idNivel)
+	{
+		Interfaz();
+		var juego = new GameObject("Parking");
+		juego.SetActive(false);
+		juego.AddComponent<gameParking>().configuraResultadoNivel = resultado;
+		De<manejadorDeCarros>(Hijo(juego, "carros", typeof(manejadorDeCarros))).listaCarro = new[] { prefabs.transform.GetChild(0).gameObject };
+		GameObject nivel = Hijo(juego, "nivel");
+		Entrada(nivel, idNivel, "Estacionar");
+		Hijo(Hijo(nivel, "fallo", typeof(mecanicaVerificaParkingFallido)), "cono", typeof(BoxCollider), typeof(confirmaContactoObjeto));
+		GameObject exito = Hijo(nivel, "exito", typeof(mecanicaVerificaParkingExitoso));
+		for (int i = 1; i <= 2; i++) Hijo(exito, "zona" + i, typeof(BoxCollider), typeof(confirmaEntradaAlObjeto));
+		NivelParking n = nivel.AddComponent<NivelParking>();
+		n.idLevel = idNivel;
+		n.tiempoParaCompletarEnSegundos = 60;
+		variablesGlobales4x4.currentLevel = idNivel;
+		juego.SetActive(true);
+		Host.Run(2);
+		jugadorCarro = variablesGlobales4x4.carro.transform.Find("carroceria").gameObject;
+		De<gameParking>(juego).startGame();
+		return juego;
+	}
+
+	[Fact]
+	public void Q4_EstacionarEnTodasLasZonasCompletaElNivelUnoYDesbloqueaElSiguiente()
+	{
+		Arrancar();
+		GameObject juego = Estacionamiento(1);
+		Host.RunFor(10);
+		Toca(juego.transform.Find("nivel/exito/zona1").gameObject, "OnTriggerStay", jugadorCarro);
+		Host.Run(1);
+		Assert.False(De<menu>(GameObject.Find("result")).isOpen);
+		Toca(juego.transform.Find("nivel/exito/zona2").gameObject, "OnTriggerStay", jugadorCarro);
+		Host.Run(1);
+		Assert.True(De<menu>(GameObject.Find("result")).isOpen);
+		Assert.Equal(101, PlayerPrefs.GetInt("dinero"));
+		Assert.StartsWith(";1;1;3;10", PlayerPrefs.GetString("nivel1"));
+		Assert.StartsWith(";2;1;", PlayerPrefs.GetString("nivel2"));
+		Assert.Equal(3, resultado.estrellas.Count(e => e.color.a == 1f));
+	}
+
+	[Fact]
+	public void Q4_TocarUnObstaculoHacePerderSinPremioNiRecord()
+	{
+		Arrancar();
+		GameObject juego = Estacionamiento(52);
+		Host.RunFor(3);
+		Toca(juego.transform.Find("nivel/fallo/cono").gameObject, "OnTriggerEnter", jugadorCarro);
+		Host.Run(1);
+		Assert.True(De<menu>(GameObject.Find("result")).isOpen);
+		Assert.True(gameQuavoRo.pause);
+		Assert.Equal(100, PlayerPrefs.GetInt("dinero"));
+		Assert.Equal(0, variablesGlobales4x4.jugador.getNivel(52).completo);
+		Assert.Equal(0, variablesGlobales4x4.jugador.getNivel(53).desBloqueado);
 	}
 }
