@@ -17,8 +17,14 @@ public class publicidad : MonoBehaviour
     // Use this for initialization
     void Start ()
     {
-		RequestBanner();
     }
+
+	// The banner is asked for before any Start, since juego, juego400mts and ConfigurarCarros show or
+	// hide it from theirs.
+	void Awake ()
+	{
+		RequestBanner();
+	}
 
 	// Banners
 

@@ -13,6 +13,7 @@ public abstract class Escena
 {
 	protected Escena()
 	{
+		System.Globalization.CultureInfo.CurrentCulture = System.Globalization.CultureInfo.InvariantCulture;
 		Environment.SetEnvironmentVariable("PLAYERPREFS_FILE", Path.Combine(Path.GetTempPath(), "juego-tests-" + Guid.NewGuid().ToString("N") + ".txt"));
 		Host.Reset();
 		variablesGolbales.juegoCargado = false;
