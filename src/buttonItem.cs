@@ -34,8 +34,6 @@ public class buttonItem : MonoBehaviour {
 
             variablesGlobales4x4.idItemCompra = vgTemp.getItem(id);
 			variablesGlobales4x4.costo=variablesGlobales4x4.idItemCompra.costo;
-			// The temporary upgrade is what BuyLastItemsController later reports as still to be
-			// paid for.
 			variablesGlobales4x4.jugador.aniadirMejoraTemporal(id);
 		}
 

@@ -113,6 +113,7 @@ public class perfilJugador4x4 {
 	public void setControlActual (int _tipoControl)
 	{
 		tipoControl = _tipoControl;
+		guardarPerfil();
 	}
 
 	public int getDinero ()
@@ -148,7 +149,7 @@ public class perfilJugador4x4 {
 	public void comprarMejoras (List<int> mejoras)
 	{
 		// Every comprar call saves the full profile, so n pending ids cause n saves.
-		foreach(int id in mejorasTemporales){			
+		foreach(int id in mejoras){			
 			comprar(ListaDeItems.getItem(id));
 		}
 	}

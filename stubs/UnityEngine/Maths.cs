@@ -301,7 +301,7 @@ namespace UnityEngine
 		public static int Range(int min, int max) { return max <= min ? min : rng.Next(min, max); }
 		/// <summary>Float range: both ends included.</summary>
 		public static float Range(float min, float max) { return min + (max - min) * value; }
-		public static float value { get { return (float)(rng.Next(0, 1 << 24 + 1) / (double)(1 << 24)); } }
+		public static float value { get { return (float)(rng.Next(0, (1 << 24) + 1) / (double)(1 << 24)); } }
 		public static Vector3 insideUnitSphere
 		{
 			get { Vector3 v; do v = new Vector3(Range(-1f, 1f), Range(-1f, 1f), Range(-1f, 1f)); while (v.sqrMagnitude > 1f); return v; }
