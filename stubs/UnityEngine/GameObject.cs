@@ -2,6 +2,8 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
+using System.Runtime.CompilerServices;
 using UnityEngine.SceneManagement;
 
 namespace UnityEngine
@@ -89,10 +91,23 @@ namespace UnityEngine
 				transform = rt;
 				return rt;
 			}
-			var c = (Component)Activator.CreateInstance(type, true);
+			var c = NewComponent(type);
 			Attach(c);
 			if (activeInHierarchy && !awaitingActivation && c is MonoBehaviour mb) mb.Wake();
 			return c;
+		}
+
+		// As Unity, a component class with no parameterless constructor is still made: its own fields
+		// keep their defaults and the engine's base classes are set up.
+		internal static Component NewComponent(Type type)
+		{
+			const BindingFlags any = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
+			Type t = type;
+			while (t.GetConstructor(any, null, Type.EmptyTypes, null) == null) t = t.BaseType;
+			if (t == type) return (Component)Activator.CreateInstance(type, true);
+			object c = RuntimeHelpers.GetUninitializedObject(type);
+			t.GetConstructor(any, null, Type.EmptyTypes, null).Invoke(c, null);
+			return (Component)c;
 		}
 
 		public Component GetComponent(Type type) { return components.FirstOrDefault(c => type.IsInstanceOfType(c) && !c.destroyed); }

@@ -114,7 +114,7 @@ namespace UnityEngine
 			foreach (Component c in go.components)
 			{
 				if (c is Transform) continue;
-				var n = (Component)Activator.CreateInstance(c.GetType(), true);
+				var n = GameObject.NewComponent(c.GetType());
 				if (c is Behaviour b) ((Behaviour)n).enabledField = b.enabled;
 				copy.Attach(n);
 				map[c] = n;
