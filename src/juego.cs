@@ -500,8 +500,8 @@ public class juego : MonoBehaviour {
 	/* si el kilometraje del carro en combate es mayor a las distancia especsifica en el piso desbloqueara un carro */
 	public void recompensaJuego(){
 		int indicador = PerfilJugador.MiCarro[NavegarCarros.listaIdCArros[NavegarCarros.actual]].id;
-		// A car that reaches 100 mileage reveals the car whose id is 30 higher.
-		if(PerfilJugador.MiCarro[NavegarCarros.listaIdCArros[NavegarCarros.actual]].kilometraje >= 100 && PerfilJugador.MiCarro[indicador + 30].visible == false){
+		// A car below id 30 that reaches 100 mileage reveals the car whose id is 30 higher.
+		if(indicador < 30 && PerfilJugador.MiCarro[NavegarCarros.listaIdCArros[NavegarCarros.actual]].kilometraje >= 100 && PerfilJugador.MiCarro[indicador + 30].visible == false){
 				PerfilJugador.MiCarro[indicador + 30].visible = true;
 		}
 	}
