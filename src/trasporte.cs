@@ -16,8 +16,9 @@ public class trasporte : MonoBehaviour {
 
 	/// <summary>
 	/// Button handler of the three cargo offers: opcion 0 to 2 picks transporte1 to transporte3, as
-	/// iconoCargaTransporte shows them. The cargo is paid up front, as a bet is in juego400mts, and
-	/// delivered whole it pays back twice its cost; juego scales that pay by the cargo's life left.
+	/// iconoCargaTransporte and the labels costoTrasporte1 to costoTrasporte3 show them. The cargo's
+	/// costo.carga is what it pays delivered whole, and its life is counted in percent of the
+	/// cargo; juego pays that by the life left.
 	/// </summary>
 	public void elegirCarga(int opcion){
 		int carga = PerfilJugador.transporte1;
@@ -26,17 +27,16 @@ public class trasporte : MonoBehaviour {
 		else if (opcion == 2)
 			carga = PerfilJugador.transporte3;
 
-		if (PerfilJugador.credito >= costo.carga [carga]) {
-			PerfilJugador.credito -= costo.carga [carga];
-			cargaUsada = carga;
-			costoReal = costo.carga [carga];
-			pagoTeorico = costoReal * 2;
-			distanciaTransporte = variablesGolbales.transporteDistanciaBase [carga];
-			vidaTrasporte = 100;
-			vidaActualTrasporte = vidaTrasporte;
-			// mnivel.IniciarJuego loads nothing for level 20, so the pick starts it, in the scene
-			// of levels 20 to 29.
-			Application.LoadLevel ("rural");
-		}
+		cargaUsada = carga;
+		costoReal = costo.carga [carga];
+		pagoTeorico = costoReal;
+		distanciaTransporte = variablesGolbales.transporteDistanciaBase [carga];
+		vidaTrasporte = 100;
+		vidaActualTrasporte = vidaTrasporte;
+		// juego keeps the distance of level 20 from one load to the next, so a new cargo starts
+		// from 0; mnivel.IniciarJuego loads nothing for level 20, so the pick loads the scene of
+		// levels 20 to 29.
+		juego.recorrido = 0;
+		Application.LoadLevel ("rural");
 	}
 }
