@@ -49,6 +49,8 @@ public class AnunciosTests : Escena
 		Host.Run(1);
 		variablesGolbales.modoJuego = 2;
 		publicidad.contadorPartidas = 3;
+		Nivel.nivelID = 1;
+		juego.recorrido = 0;
 		publicidad anuncios = Crear("Publicidad", typeof(publicidad)).GetComponent<publicidad>();
 		GameObject garaje = Crear("NavegarCarros", typeof(NavegarCarros));
 		garaje.GetComponent<NavegarCarros>().carro1 = new GameObject("Carro");
