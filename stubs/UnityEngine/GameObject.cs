@@ -11,7 +11,6 @@ namespace UnityEngine
 	public sealed class GameObject : Object
 	{
 		internal readonly List<Component> components = new List<Component>();
-		internal bool keepOnLoad;
 		internal bool awaitingActivation;
 		internal bool activeSelfField = true;
 		public Transform transform { get; private set; }
@@ -128,7 +127,6 @@ namespace UnityEngine
 					yield return g;
 		}
 
-		public bool CompareTag(string tag) { return this.tag == tag; }
 
 		public void SendMessage(string methodName) { SendMessage(methodName, null, SendMessageOptions.RequireReceiver); }
 		public void SendMessage(string methodName, object value) { SendMessage(methodName, value, SendMessageOptions.RequireReceiver); }

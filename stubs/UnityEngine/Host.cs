@@ -40,7 +40,7 @@ namespace UnityEngine
 
 		/// <summary>Runs n frames of the given length in seconds (unscaled).</summary>
 		public static void Run(int n = 1, float frameSeconds = 0.02f) { for (int i = 0; i < n; i++) Frame(frameSeconds); }
-		/// <summary>Runs frames until the given time has passed in game time, or at most the given number of frames.</summary>
+		/// <summary>Runs frames until the given unscaled time has passed.</summary>
 		public static void RunFor(float seconds, float frameSeconds = 0.02f)
 		{
 			float end = Time.unscaledTime + seconds;
@@ -114,7 +114,7 @@ namespace UnityEngine
 			{
 				string name = pendingScene;
 				pendingScene = null;
-				foreach (GameObject g in objects.Where(g => !g.destroyed && g.transform.parent == null && !g.keepOnLoad).ToList())
+				foreach (GameObject g in objects.Where(g => !g.destroyed && g.transform.parent == null).ToList())
 					DestroyNow(g);
 				objects.RemoveAll(g => g.destroyed);
 				SceneManager.RaiseLoaded(name);

@@ -1,4 +1,4 @@
-// Stand-in for Unity's Input, KeyCode and the IMGUI calls (GUI, GUILayout, GUIStyle): a host presses
+// Stand-in for Unity's Input, KeyCode and the IMGUI calls (GUILayout, GUIStyle): a host presses
 // keys and clicks GUILayout buttons by label (Host.Press, Host.Click); what OnGUI draws lands in Host.Drawn.
 using System;
 
@@ -16,7 +16,6 @@ namespace UnityEngine
 	public static class Input
 	{
 		public static Vector3 mousePosition;
-		public static Vector3 acceleration;
 		static KeyCode Code(string name)
 		{
 			switch (name)
@@ -39,9 +38,6 @@ namespace UnityEngine
 		public static bool GetKey(string name) { return GetKey(Code(name)); }
 		public static bool GetKeyUp(KeyCode key) { return Host.up.Contains(key); }
 		public static bool GetKeyUp(string name) { return GetKeyUp(Code(name)); }
-		public static bool GetMouseButtonDown(int button) { return GetKeyDown(KeyCode.Mouse0 + button); }
-		public static bool GetMouseButton(int button) { return GetKey(KeyCode.Mouse0 + button); }
-		public static bool GetMouseButtonUp(int button) { return GetKeyUp(KeyCode.Mouse0 + button); }
 	}
 
 	public class RectOffset
@@ -54,21 +50,9 @@ namespace UnityEngine
 	{
 		public int fontSize;
 		public RectOffset padding = new RectOffset();
-		public GUIStyle() { }
-		public GUIStyle(GUIStyle other) { if (other != null) fontSize = other.fontSize; }
 	}
 
 	public sealed class GUILayoutOption { }
-
-	public static class GUI
-	{
-		public static Color color = Color.white;
-		public static bool enabled = true;
-		public static void Label(Rect position, string text) { Host.Drawn.Add(text); }
-		public static void Label(Rect position, string text, GUIStyle style) { Host.Drawn.Add(text); }
-		public static bool Button(Rect position, string text) { return GUILayout.Button(text); }
-		public static bool Button(Rect position, string text, GUIStyle style) { return GUILayout.Button(text); }
-	}
 
 	public static class GUILayout
 	{
@@ -86,7 +70,5 @@ namespace UnityEngine
 		public static void EndVertical() { }
 		public static void BeginHorizontal(params GUILayoutOption[] options) { }
 		public static void EndHorizontal() { }
-		public static GUILayoutOption Width(float width) { return new GUILayoutOption(); }
-		public static GUILayoutOption Height(float height) { return new GUILayoutOption(); }
 	}
 }

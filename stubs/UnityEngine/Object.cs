@@ -15,7 +15,6 @@ namespace UnityEngine
 		string objectName = "";
 
 		public virtual string name { get { return objectName; } set { objectName = value; } }
-		public HideFlags hideFlags;
 
 		public int GetInstanceID() { return instanceId; }
 		public override int GetHashCode() { return instanceId; }
@@ -39,12 +38,6 @@ namespace UnityEngine
 			if (!Alive(obj)) return;
 			Host.ScheduleDestroy(obj, Time.time + t);
 		}
-		public static void DestroyImmediate(Object obj) { if (Alive(obj)) Host.DestroyNow(obj); }
-		public static void DontDestroyOnLoad(Object target)
-		{
-			GameObject go = target as GameObject ?? (target as Component)?.gameObject;
-			if (go != null) go.transform.root.gameObject.keepOnLoad = true;
-		}
 
 		public static T FindObjectOfType<T>() where T : Object { return FindObjectsOfType<T>().FirstOrDefault(); }
 		public static T[] FindObjectsOfType<T>() where T : Object
@@ -53,11 +46,11 @@ namespace UnityEngine
 				.SelectMany(g => g.components.OfType<T>().Concat(new[] { g }.OfType<T>())).ToArray();
 		}
 
-		public static T Instantiate<T>(T original) where T : Object { return (T)Clone(original, null); }
+		public static T Instantiate<T>(T original) where T : Object { return (T)Clone(original); }
 		public static T Instantiate<T>(T original, Transform parent) where T : Object { return Instantiate(original, parent, false); }
 		public static T Instantiate<T>(T original, Transform parent, bool worldPositionStays) where T : Object
 		{
-			T copy = (T)Clone(original, null);
+			T copy = (T)Clone(original);
 			Transform t = Host.TransformOf(copy);
 			if (t != null) t.SetParent(parent, worldPositionStays);
 			return copy;
@@ -68,7 +61,7 @@ namespace UnityEngine
 		}
 		public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation, Transform parent) where T : Object
 		{
-			T copy = (T)Clone(original, null);
+			T copy = (T)Clone(original);
 			Transform t = Host.TransformOf(copy);
 			if (t != null)
 			{
@@ -92,7 +85,7 @@ namespace UnityEngine
 			return (Component)c;
 		}
 
-		static Object Clone(Object original, object unused)
+		static Object Clone(Object original)
 		{
 			if (!Alive(original)) throw new ArgumentException("The Object you want to instantiate is null.");
 			GameObject go = original as GameObject ?? (original as Component)?.gameObject;
@@ -173,13 +166,7 @@ namespace UnityEngine
 		}
 	}
 
-	[Flags] public enum HideFlags { None = 0 }
-
 	[AttributeUsage(AttributeTargets.Field)] public class SerializeField : Attribute { }
-	[AttributeUsage(AttributeTargets.Field)] public class HideInInspector : Attribute { }
-	[AttributeUsage(AttributeTargets.Field)] public class HeaderAttribute : Attribute { public HeaderAttribute(string header) { } }
-	[AttributeUsage(AttributeTargets.Field)] public class TooltipAttribute : Attribute { public TooltipAttribute(string tooltip) { } }
-	[AttributeUsage(AttributeTargets.Field)] public class RangeAttribute : Attribute { public RangeAttribute(float min, float max) { } }
 	[AttributeUsage(AttributeTargets.Class, AllowMultiple = true)]
 	public class RequireComponent : Attribute { public RequireComponent(Type type) { } }
 }

@@ -16,8 +16,6 @@ namespace UnityEngine
 		public static double timeAsDouble, fixedTimeAsDouble;
 		public static float fixedDeltaTime = 0.02f;
 		public static float timeScale = 1f;
-		public static int frameCount { get { return Host.FrameCount; } }
-		public static float timeSinceLevelLoad { get { return time; } }
 		internal static void Reset() { deltaTime = time = unscaledTime = unscaledDeltaTime = fixedTime = 0f; timeAsDouble = fixedTimeAsDouble = 0; fixedDeltaTime = 0.02f; timeScale = 1f; }
 	}
 
@@ -30,14 +28,8 @@ namespace UnityEngine
 			Console.WriteLine(s);
 		}
 		public static void Log(object message) { Write(message); }
-		public static void Log(object message, Object context) { Write(message); }
-		public static void LogWarning(object message) { Write(message); }
 		public static void LogError(object message) { Write(message); }
-		public static void LogError(object message, Object context) { Write(message); }
-		public static void LogException(Exception e) { Write(e); }
 	}
-
-	public enum RuntimePlatform { WindowsEditor, Android, IPhonePlayer, LinuxPlayer }
 
 	public static class Application
 	{
@@ -48,13 +40,6 @@ namespace UnityEngine
 		public static void LoadLevel(string name) { SceneManager.LoadScene(name); }
 		public static void LoadLevel(int index) { SceneManager.LoadScene(index); }
 		public static string loadedLevelName { get { return SceneManager.GetActiveScene().name; } }
-		public static int loadedLevel { get { return SceneManager.GetActiveScene().buildIndex; } }
-		public static RuntimePlatform platform { get { return RuntimePlatform.LinuxPlayer; } }
-		public static bool isEditor { get { return false; } }
-		public static string persistentDataPath { get { return AppContext.BaseDirectory; } }
-		public static string dataPath { get { return AppContext.BaseDirectory; } }
-		public static string streamingAssetsPath { get { return AppContext.BaseDirectory; } }
-		public static void OpenURL(string url) { Debug.Log("OpenURL " + url); }
 	}
 
 	public static class Screen
@@ -101,7 +86,6 @@ namespace UnityEngine
 		public static string GetString(string key) { return GetString(key, ""); }
 		public static string GetString(string key, string defaultValue) { return Values.TryGetValue(key, out object v) && v is string s ? s : defaultValue; }
 		public static bool HasKey(string key) { return Values.ContainsKey(key); }
-		public static void DeleteKey(string key) { Values.Remove(key); }
 
 		public static void Save()
 		{
@@ -124,7 +108,6 @@ namespace UnityEngine.SceneManagement
 	{
 		public string name { get; internal set; }
 		public int buildIndex { get; internal set; }
-		public bool IsValid() { return name != null; }
 	}
 
 	public enum LoadSceneMode { Single, Additive }
@@ -160,8 +143,5 @@ namespace UnityEngine
 {
 	public class AsyncOperation : YieldInstruction
 	{
-		public bool isDone { get { return true; } }
-		public float progress { get { return 1f; } }
-		public bool allowSceneActivation = true;
 	}
 }
