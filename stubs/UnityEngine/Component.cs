@@ -141,11 +141,6 @@ namespace UnityEngine
 			MethodInfo m = Find(GetType(), methodName);
 			return StartCoroutine((IEnumerator)m.Invoke(this, new object[0]));
 		}
-		public Coroutine StartCoroutine(string methodName, object value)
-		{
-			MethodInfo m = Find(GetType(), methodName);
-			return StartCoroutine((IEnumerator)m.Invoke(this, new[] { value }));
-		}
 
 	}
 }
