@@ -283,6 +283,7 @@ public class ConfigurarCarros : MonoBehaviour {
 			juego.paraChoquesActivo  = true;
 			parachoques.cambiarParachoques = true;
         }
+        variablesGolbales.puedeComprar = !PerfilJugador.MiParaChoques[PerfilJugador.MiCarro[NavegarCarros.listaIdCArros[NavegarCarros.actual]].idParachoques].bloqueado;
 
         // Price rule: back to the snapshot costs 0; only the material changed charges the
         // material; a changed bumper charges bumper plus material.
@@ -311,6 +312,7 @@ public class ConfigurarCarros : MonoBehaviour {
 			juego.paraChoquesActivo  = true;
 			parachoques.cambiarParachoques = true;
         }
+        variablesGolbales.puedeComprar = !PerfilJugador.MiParaChoques[PerfilJugador.MiCarro[NavegarCarros.listaIdCArros[NavegarCarros.actual]].idParachoques].bloqueado;
         if (PerfilJugador.MiCarro[NavegarCarros.listaIdCArros[NavegarCarros.actual]].idMateriaParachoques == materialParacFijo && PerfilJugador.MiCarro[NavegarCarros.listaIdCArros[NavegarCarros.actual]].idParachoques == parachoquesFijo)
         {
             variablesGolbales.costoEquipar = 0;

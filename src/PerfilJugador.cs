@@ -72,9 +72,9 @@ public class PerfilJugador : MonoBehaviour {
 			}else{
 				cargarPerfil();
 				variablesGolbales.juegoCargado=true;
-				idioma miId = new idioma();
-				miId.cambiarIdioma();
 			}
+			idioma miId = new idioma();
+			miId.cambiarIdioma();
 		}
 		
 	

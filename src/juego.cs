@@ -461,6 +461,7 @@ public class juego : MonoBehaviour {
 
 			//actualizacion de la compra con monedas
 			PerfilJugador.MiNivel[Nivel.nivelID].completoObjetivo1 = 1; // obtener el pago correspondiente al nivel
+			PerfilJugador.MiNivel[Nivel.nivelID].completo = true;
 
 			// The next level is unlocked only below 80, so MiNivel[nivelID+1] stays in range.
 			if(ObjetivoCompletado && Nivel.nivelID< 80){

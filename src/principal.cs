@@ -3,6 +3,7 @@ using UnityEngine;
 using UnityEngine.UI;
 
 public class principal : MonoBehaviour {
+	private bool mostrarAcerca;
 	// Use this for initialization
 	void Start () {
 	
@@ -25,7 +26,11 @@ public class principal : MonoBehaviour {
 			Application.LoadLevel( "menuModoJuego" );
 		}
 		if(GUILayout.Button("Acerca")){
-
+			mostrarAcerca = true;
+		}
+		if(mostrarAcerca){
+			GUILayout.Label(idioma.desarrollador);
+			GUILayout.Label(idioma.disenno);
 		}
 		
 		GUILayout.EndVertical();

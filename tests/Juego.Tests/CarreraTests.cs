@@ -169,6 +169,7 @@ public class CarreraTests : Escena
 		Assert.True(Menu("Resultado_Historia"));
 		Assert.Equal(credito + (int)(juego.puntosPartida * 0.092), PerfilJugador.credito);
 		Assert.Equal(1, PerfilJugador.MiNivel[1].completoObjetivo2);
+		Assert.Equal("True", PlayerPrefs.GetString("nivel1completo"));
 		Assert.False(PerfilJugador.MiNivel[2].bloqueado);
 		Assert.Equal("False", PlayerPrefs.GetString("nivel2bloqueado"));
 	}

@@ -71,14 +71,6 @@ public class GarajeTests : Escena
 		Host.Run(151);
 		Assert.False(juego.nitroActivo);
 
-		config.m_pintura();
-		Host.Run(1);
-		Assert.Equal(new[] { 1f, 1f, 0f }, new[] { Alfa(0), Alfa(1), Alfa(71) });
-		Pulsar(1);
-		Assert.Equal(new[] { 1, 100, 1 }, new[] { PerfilJugador.MiCarro[3].idColor, variablesGolbales.costoEquipar, ConfigurarCarros.MensajeConfirma });
-		Pulsar(0);
-		Assert.Equal(new[] { 0, 0 }, new[] { variablesGolbales.costoEquipar, ConfigurarCarros.MensajeConfirma });
-
 		config.m_parachoques();
 		config.subirMateria();
 		Assert.Equal(200, variablesGolbales.costoEquipar);
@@ -86,6 +78,14 @@ public class GarajeTests : Escena
 		config.salir_a_menu_principal();
 		Assert.Equal(2, PerfilJugador.MiCarro[3].idMateriaParachoques);
 		Assert.Equal(4800, PerfilJugador.credito);
+
+		config.m_pintura();
+		Host.Run(1);
+		Assert.Equal(new[] { 1f, 1f, 0f }, new[] { Alfa(0), Alfa(1), Alfa(71) });
+		Pulsar(1);
+		Assert.Equal(new[] { 1, 100, 1 }, new[] { PerfilJugador.MiCarro[3].idColor, variablesGolbales.costoEquipar, ConfigurarCarros.MensajeConfirma });
+		Pulsar(0);
+		Assert.Equal(new[] { 0, 0 }, new[] { variablesGolbales.costoEquipar, ConfigurarCarros.MensajeConfirma });
 	}
 
 	[Fact]

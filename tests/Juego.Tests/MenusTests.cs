@@ -10,6 +10,9 @@ public class MenusTests : Escena
 	public void LosMenusFijanModoNivelYEscena()
 	{
 		Crear("Menu", typeof(principal));
+		Host.Click("Acerca");
+		Host.Run(1);
+		Assert.Equal(new[] { "Play", "Acerca", idioma.desarrollador, idioma.disenno }, Host.Drawn);
 		Host.Click("Play");
 		Host.Run(1);
 		Assert.Equal("menuModoJuego", Application.loadedLevelName);

@@ -6,10 +6,12 @@ public class PerfilTests : Escena
 	[Fact]
 	public void PrimerInicioGuardaElPerfilYElSiguienteLoCarga()
 	{
+		idioma.textoMaterialParachoques = new string[8];
 		Crear("Perfil", typeof(PerfilJugador), typeof(fileManager));
 		Host.Run(1);
 		Assert.Equal(5000, PlayerPrefs.GetInt("credito"));
 		Assert.Equal("jugador", PlayerPrefs.GetString("nombre"));
+		Assert.NotNull(idioma.textoMaterialParachoques[2]);
 
 		PerfilJugador.miIdioma = 0;
 		for (int i = 16; i <= 18; i++) PerfilJugador.mejoraPerfil[i].bloqueado = false;
