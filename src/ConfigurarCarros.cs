@@ -54,15 +54,13 @@ public class ConfigurarCarros : MonoBehaviour {
         menuConfiguracion.fontSize = (int)(Screen.height * 0.04f);
         // Padding is a tenth of a button size, and a button is a seventh of screen height, so a
         // 700 px screen gives 100 px buttons and 10 px padding.
-        menuConfiguracion.padding.Add(new Rect(escalaBotones * 0.1f, escalaBotones * 0.1f, escalaBotones * 0.1f, escalaBotones * 0.1f));
+        menuConfiguracion.padding.left = menuConfiguracion.padding.right = menuConfiguracion.padding.top = menuConfiguracion.padding.bottom = (int)(escalaBotones * 0.1f);
 		p.ShowBanner ();
 	}
 
 	// Update is called once per frame
 	void Update () {
-		// Advances by the fixed step, not the frame time, so at 60 fps with a 0.02 s step the 3 s
-		// preview window lasts about 2.5 real seconds.
-		tiempo += Time.fixedDeltaTime;
+		tiempo += Time.deltaTime;
 
 		if(tiempo > limiteDeTiempo)
 		{
@@ -70,9 +68,9 @@ public class ConfigurarCarros : MonoBehaviour {
 			juego.reparacionActivo = false;
 			juego.paraChoquesActivo  = false;
 		}
-        // Exact float modulo only hits 0 on frames where fixedTime lands on a multiple of 0.5, so
-        // the repair clock is refreshed only on those frames, not every frame.
-        if (Time.fixedTime % 0.5f == 0)
+        // The repair clock is refreshed once every half second, on the frame that passes a
+        // multiple of 0.5 s.
+        if (Time.time % 0.5f < Time.deltaTime)
         {
             ActualizarReloj();
         }

@@ -2630,7 +2630,7 @@ public class Nivel : MonoBehaviour
 				iconoObjetivo2="objetivoMinPoderes";
 
 				recompensa1= idioma.pintura+" "+idioma.disponible;
-				iconoRecompensa1="rin";
+				iconoRecompensa1="pintura";
 				
 				recompensa2= idioma.nivel+" "+(nivelId+1)+" "+ idioma.desbloqueado;
 				iconoRecompensa2="desafio";

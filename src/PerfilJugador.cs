@@ -495,17 +495,14 @@ public class PerfilJugador : MonoBehaviour {
 			}
 		}
 		for(int i=0; i<30;i++){
-			if(PlayerPrefs.GetString("mejora"+i+"bloqueado") == null || PlayerPrefs.GetString("mejora"+i+"bloqueado")=="True"){
+			if(PlayerPrefs.GetString("mejora"+i+"bloqueado") == "" || PlayerPrefs.GetString("mejora"+i+"bloqueado")=="True"){
 				mejoraPerfil[i].bloqueado=true;
 			}else{
 				mejoraPerfil[i].bloqueado=false;
 			}
 		}
-		// mecanicoRepara runs before calcularMejorasCuenta, so it uses the mechanic speed and
-		// count just loaded from PlayerPrefs, while vidaCuenta and limiteReparacionRapida still
-		// hold their values from before this call.
-		mecanicoRepara();
 		calcularMejorasCuenta();
+		mecanicoRepara();
 
 		
 		

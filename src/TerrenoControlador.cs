@@ -42,8 +42,8 @@ public class TerrenoControlador : MonoBehaviour {
             // triggers a burst of catch-up pieces.
             proximoTerreno = juego.recorrido + proximoEntreTerreno;
             // Each stretch lasts until its entry in distanciaCaminoEstatico; beyond that the next
-            // stretch begins with a transition piece.
-            if (Nivel.distanciaCaminoEstatico[pistaActual] > juego.recorrido)
+            // stretch begins with a transition piece. The last stretch goes on past its end.
+            if (Nivel.distanciaCaminoEstatico[pistaActual] > juego.recorrido || pistaActual + 1 == Nivel.tipoCaminoEstatico.Length || Nivel.tipoCaminoEstatico[pistaActual + 1] == 0)
             {
                 // Pieces are placed relative to this object's x, so this object is expected to
                 // move along with the player.
@@ -52,8 +52,7 @@ public class TerrenoControlador : MonoBehaviour {
             else
             {
                 // Advances before building the transition, which reads both the previous and the
-                // new stretch; nothing here stops the index from passing the end of the level
-                // arrays.
+                // new stretch.
                 pistaActual++;
                 crearInterfazTerreno();
             }
@@ -143,9 +142,11 @@ public class TerrenoControlador : MonoBehaviour {
                 variablesGolbales.carrilDisponible[3] = 0;
                 break;
             case 3://bajar rampa
-                // Type 3 spawns the straight prefab and leaves carrilDisponible as the previous
-                // piece set it.
-                Instantiate(terreno, new Vector3(posX + 4.45f, 0, 0), terreno.transform.localRotation);
+                Instantiate(terreno3, new Vector3(posX + 4.45f, 0, 0), terreno.transform.localRotation);
+                variablesGolbales.carrilDisponible[0] = 1;
+                variablesGolbales.carrilDisponible[1] = 1;
+                variablesGolbales.carrilDisponible[2] = 1;
+                variablesGolbales.carrilDisponible[3] = 0;
                 break;
             case 4:
                 Instantiate(terreno4, new Vector3(posX + 4.45f, 0, 0), terreno.transform.localRotation);

@@ -113,8 +113,8 @@ public class carro : MonoBehaviour {
 				} else if ((transform.position.z<variablesGolbales.carril[1]-0.2f)) {
 					GetComponent<Rigidbody>().AddForce(Vector3.forward*GetComponent<Rigidbody>().mass*manejo*Time.deltaTime*fuerzaManejo*1, ForceMode.Acceleration);				
 					transform.Rotate(0, -1.2f, 0);
-				} else if (transform.position.z<variablesGolbales.carril[miCarril]+0.2f) {
-					if (transform.position.z>variablesGolbales.carril[miCarril]-0.2f) {
+				} else if (transform.position.z<variablesGolbales.carril[1]+0.2f) {
+					if (transform.position.z>variablesGolbales.carril[1]-0.2f) {
 						GetComponent<Rigidbody>().AddForce(-0.3f* GetComponent<Rigidbody>().velocity*GetComponent<Rigidbody>().mass*manejo*Time.deltaTime*fuerzaManejo*1,ForceMode.Acceleration);
 					} 				
 				} 

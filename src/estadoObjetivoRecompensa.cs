@@ -19,8 +19,8 @@ public class estadoObjetivoRecompensa : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 	
-		// Refreshes only on frames where fixedTime is an exact multiple of 0.5, not every frame.
-		if(Time.fixedTime%0.5==0){
+		// Refreshes once every half second, on the frame that passes a multiple of 0.5 s.
+		if(Time.time%0.5f<Time.deltaTime){
 			actualizar();
 		}
 	

@@ -36,6 +36,7 @@ public class finJuego : MonoBehaviour {
 			Application.LoadLevel ("pruebas");
 		}
 		GUILayout.EndHorizontal ();
+		GUILayout.EndVertical();
 		GUILayout.EndArea();
 	}
 }

@@ -802,7 +802,7 @@ public class idioma : MonoBehaviour {
 			
 			textoMejora[6]="Shock resistance 1:\nIncreases the duration of reinforced bumper +1 Seconds";
 			textoMejora[7]="Shock resistance 2:\nIncreases the duration of reinforced bumper +2 Seconds";
-			textoMejora[8]="Shock resistance 3:\nIncreases the duration of reinforced bumper +1 Seconds";
+			textoMejora[8]="Shock resistance 3:\nIncreases the duration of reinforced bumper +2 Seconds";
 			
 			textoMejora[9]="Gloves race:\nAll cars gain increased acceleration";
 			textoMejora[10]="Racing pedals:\nAll cars gain increased acceleration";

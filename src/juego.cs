@@ -362,7 +362,7 @@ public class juego : MonoBehaviour {
 
 				PerfilJugador.porcentajeNivel = ((recorrido/Nivel.distanciaEstatica) > PerfilJugador.porcentajeNivel ? (recorrido/Nivel.distanciaEstatica) : PerfilJugador.porcentajeNivel);
 			}
-			PerfilJugador.MiNivel[Nivel.nivelID].mejorDistanciaTotal = (int)recorrido;
+			PerfilJugador.MiNivel[Nivel.nivelID].mejorDistanciaTotal = ((int)recorrido > PerfilJugador.MiNivel[Nivel.nivelID].mejorDistanciaTotal ? (int)recorrido : PerfilJugador.MiNivel[Nivel.nivelID].mejorDistanciaTotal);
 
 			recompensaJuego();
 

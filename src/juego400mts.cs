@@ -247,9 +247,8 @@ public class juego400mts : MonoBehaviour {
 					if (juego.tiempoNitro > PerfilJugador.tMaximoNitro){
 						juego.nitroActivo = false;
 					}
-					// The rival's speed is only refreshed in the else branch, so while nitro is
-					// active the rival keeps the speed it had when nitro began.
 					juego.velocidadActual = juego.velocidadBase * nitro;
+					velocidadActualOponente = velocidadBaseOponente;
 				}else{
 					juego.velocidadActual = juego.velocidadBase;
 					velocidadActualOponente = velocidadBaseOponente;
@@ -425,7 +424,7 @@ public class juego400mts : MonoBehaviour {
 				PerfilJugador.porcentajeNivel = (juego.recorrido / Nivel.distanciaEstatica) > PerfilJugador.porcentajeNivel ? (juego.recorrido / Nivel.distanciaEstatica) : PerfilJugador.porcentajeNivel;
 			}
 			//progreso del nivel seleccionado
-			PerfilJugador.MiNivel [Nivel.nivelID].mejorDistanciaTotal = (int)juego.recorrido;
+			PerfilJugador.MiNivel [Nivel.nivelID].mejorDistanciaTotal = ((int)juego.recorrido > PerfilJugador.MiNivel [Nivel.nivelID].mejorDistanciaTotal ? (int)juego.recorrido : PerfilJugador.MiNivel [Nivel.nivelID].mejorDistanciaTotal);
 
 
 			PerfilJugador p3 = new PerfilJugador();

@@ -68,7 +68,7 @@ public class menuManager : MonoBehaviour {
         {
             mensaje.isOpen = true;
         }
-        else
+        else if (mensaje != null)
         {
             mensaje.isOpen = false;
         }
@@ -77,7 +77,7 @@ public class menuManager : MonoBehaviour {
 		{
 			mensajeCompra.isOpen = true;
 		}
-		else
+		else if (mensajeCompra != null)
 		{
 			mensajeCompra.isOpen = false;
 		}
@@ -86,7 +86,7 @@ public class menuManager : MonoBehaviour {
 		{
 			mensajeAyuda.isOpen = true;
 		}
-		else
+		else if (mensajeAyuda != null)
 		{
 			mensajeAyuda.isOpen = false;
 		}
@@ -95,7 +95,7 @@ public class menuManager : MonoBehaviour {
 		{
 			mensajeMejora.isOpen = true;
 		}
-		else
+		else if (mensajeMejora != null)
 		{
 			mensajeMejora.isOpen = false;
 		}

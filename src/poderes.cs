@@ -82,9 +82,7 @@ public class GenerarPoderes : MonoBehaviour {
 			
 			int tmpCarril=Random.Range(0,4);
 			Instantiate(creditos,new Vector3(transform.position.x,0.5f,variablesGolbales.carril[tmpCarril]),Quaternion.identity);
-			// Adds the interval on top of the current distance, so the next credit comes after two
-			// intervals: at recorrido 100 with interval 50 the next is after 200.
-			ultimoCredito=juego.recorrido+Nivel.distanciaGenerarCreditos;
+			ultimoCredito=juego.recorrido;
 		}
 		else if( juego.recorrido > ultimoPoder+Nivel.distaciaGenerarPoderes) 
 		{//tiempo de generación poderes
@@ -112,8 +110,7 @@ public class GenerarPoderes : MonoBehaviour {
 				tiempo=0;
 			}
 
-			// Same double-interval step as for credits.
-			ultimoPoder=juego.recorrido+Nivel.distaciaGenerarPoderes;
+			ultimoPoder=juego.recorrido;
 		}
 	}
 }

@@ -129,6 +129,29 @@ public class CarreraTests : Escena
 		if (sensor.GetComponent<Collider>().enabled) sensor.SendMessage("OnTriggerEnter", otro.GetComponent<Collider>());
 	}
 
+	[Fact]
+	public void EnElModoNivelElCaminoSigueTrasSuUltimoTramoYSaleUnCreditoCadaIntervalo()
+	{
+		Crear("Globales", typeof(variablesGolbales));
+		PerfilJugador.juegoActivo = true;
+		variablesGolbales.modoJuego = 1;
+		Nivel.tipoCaminoEstatico = new int[25];
+		Nivel.distanciaCaminoEstatico = new float[25];
+		Nivel.tipoCaminoEstatico[0] = 1; Nivel.distanciaCaminoEstatico[0] = 80;
+		Nivel.tipoCaminoEstatico[1] = 4; Nivel.distanciaCaminoEstatico[1] = 120;
+		Nivel.distanciaGenerarCreditos = 50;
+		Nivel.distaciaGenerarPoderes = 5000;
+		var terreno = Crear("Terreno", typeof(TerrenoControlador)).GetComponent<TerrenoControlador>();
+		Moldes(terreno, "terreno", Molde("pieza"));
+		terreno.terreno4 = Molde("pieza4", typeof(BoxCollider));
+		terreno.proximoEntreTerreno = 10;
+		Crear("Poderes", typeof(GenerarPoderes)).GetComponent<GenerarPoderes>().creditos = Poder(100);
+		for (juego.recorrido = 0; juego.recorrido < 1000; juego.recorrido += 5) Host.Run(1);
+		Assert.True(UnityEngine.Object.FindObjectsOfType<BoxCollider>().Count(c => c.name.StartsWith("pieza4")) > 50);
+		Assert.Equal(new[] { 0, 1, 1, 0 }, variablesGolbales.carrilDisponible);
+		Assert.Equal(18, UnityEngine.Object.FindObjectsOfType<poder>().Length);
+	}
+
 	static bool Menu(string nombre) { return GameObject.Find(nombre).GetComponent<menu>().isOpen; }
 
 	[Fact]
@@ -197,6 +220,7 @@ public class CarreraTests : Escena
 		PerfilJugador.MiCarro[3].kilometraje = 99.99f;
 		credito = PerfilJugador.credito;
 		int experiencia = PerfilJugador.experiancia;
+		PerfilJugador.MiNivel[81].mejorDistanciaTotal = 50000;
 		Carrera(3);
 		Host.Run(40, 0.05f);
 		Choque();
@@ -205,6 +229,7 @@ public class CarreraTests : Escena
 		Assert.True(PerfilJugador.MiCarro[3].kilometraje > 100);
 		Assert.True(PerfilJugador.experiancia > experiencia);
 		Assert.Equal("True", PlayerPrefs.GetString("carro33visible"));
+		Assert.Equal(50000, PerfilJugador.MiNivel[81].mejorDistanciaTotal);
 
 		Host.Reset(false);
 		PerfilJugador.MiCarro[33].bloqueado = false;

@@ -218,6 +218,9 @@ public class GarajeTests : Escena
 		Host.Run(50);
 		Assert.Equal(idioma.avanzaMasDe + " 800", objetivo.GetComponent<Text>().text);
 		Assert.Equal("si", estado.GetComponent<Image>().sprite.name);
+		PerfilJugador.MiNivel[0].completoObjetivo1 = 0;
+		Host.Run(20, 0.07f);
+		Assert.Equal("no", estado.GetComponent<Image>().sprite.name);
 		Assert.Equal("icono12", icono.GetComponent<Image>().sprite.name);
 	}
 }

@@ -118,6 +118,10 @@ public class MenusTests : Escena
 		Assert.True(compra.isOpen);
 		Assert.Equal(1f, compra.GetComponent<CanvasGroup>().alpha);
 		Assert.Equal("", Application.loadedLevelName);
+		menuManager mm = UnityEngine.Object.FindObjectOfType<menuManager>();
+		mm.mensaje = mm.mensajeAyuda = mm.mensajeMejora = null;
+		Host.Run(1);
+		Assert.True(compra.isOpen);
 
 		nav.comprarCarro();
 		Assert.Equal(5000 - 3200, PerfilJugador.credito);

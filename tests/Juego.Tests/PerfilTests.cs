@@ -30,5 +30,17 @@ public class PerfilTests : Escena
 		Assert.Equal(0, PerfilJugador.miIdioma);
 		Assert.Equal("Salir", idioma.salir);
 		Assert.Equal(-0.5f, PerfilJugador.presicionManejo, 3);
+
+		// An older save, with no key for most upgrades: those stay locked, and an unlocked cap
+		// holds the saved quick repairs.
+		Host.Reset();
+		variablesGolbales.juegoCargado = false;
+		PlayerPrefs.SetString("nombre", "jugador");
+		PlayerPrefs.SetString("mejora23bloqueado", "False");
+		PlayerPrefs.SetFloat("ReparacionesRapidas", 3.5f);
+		Crear("Perfil", typeof(PerfilJugador), typeof(fileManager));
+		Host.Run(1);
+		Assert.True(PerfilJugador.mejoraPerfil[16].bloqueado);
+		Assert.Equal(3.5f, PerfilJugador.reparacionRapida);
 	}
 }
