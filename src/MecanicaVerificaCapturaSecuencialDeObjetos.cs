@@ -28,8 +28,8 @@ public class MecanicaVerificaCapturaSecuencialDeObjetos : MonoBehaviour {
 		// Replaces infoProgreso with the Text on "Objetivos"; the two calls above still write to
 		// the inspector-assigned Text.
 		buscarObjetivos ();
-		// With automatic sequencing cont equals totalObjetos, so five pickups show "0/5".
-		infoProgreso.text = ""+(totalObjetos-cont)+"/"+totalObjetos;
+		// Shows captured count, so five pickups show "0/5" at the start.
+		infoProgreso.text = ""+objetoActual+"/"+totalObjetos;
 	}
 
 	public void buscarObjetivos(){

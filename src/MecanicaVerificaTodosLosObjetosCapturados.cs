@@ -21,7 +21,7 @@ public class MecanicaVerificaTodosLosObjetosCapturados : MonoBehaviour {
 				obj.setControladorPadre (this);
 			}
 		}
-		verificaUltimoObjetoCapturable ();
+		infoProgreso.text = ""+0+"/"+totalObjetos;
 	}
 	
 	// Update is called once per frame
@@ -34,7 +34,7 @@ public class MecanicaVerificaTodosLosObjetosCapturados : MonoBehaviour {
 		infoProgreso.text = ""+0+"/"+totalObjetos;
 	}
 
-	void fixedUpdate(){
+	void FixedUpdate(){
 		if (!this.verificaActivo) {
 			return;
 		}

@@ -22,10 +22,10 @@ public class botonLavarCarro : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Deducts a fixed 3 coins, independent of the costoLavarCarro value the Update check uses.
+	/// Deducts costoLavarCarro, the cost the Update check uses.
 	/// </summary>
 	public void lavarCarro(){
 		variablesGlobales4x4.carro.SendMessage("lavarCarro");
-		variablesGlobales4x4.jugador.agregarDinero (-3);
+		variablesGlobales4x4.jugador.agregarDinero (-variablesGlobales4x4.costoLavarCarro);
 	}
 }

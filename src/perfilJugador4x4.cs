@@ -41,7 +41,8 @@ public class perfilJugador4x4 {
 		// defaults for missing keys.
 		crearPerfil();
 
-		// juegoCargado limits the load or first save, and the language change, to the first call.
+		// juegoCargado limits the first save and the language change to the first call; later calls
+		// reload the saved profile.
 		if(!variablesGlobales4x4.juegoCargado){
 			// guardarPerfil stores "nombre" under the key "nombre" as a saved-profile marker;
 			// without it a fresh profile is saved instead of loaded.
@@ -56,6 +57,8 @@ public class perfilJugador4x4 {
 			
 			idioma Idioma = new idioma();
 			Idioma.cambiarIdioma();
+		}else{
+			cargarPerfil();
 		}
 		mejorasTemporales = new List<int>();
 

@@ -78,11 +78,11 @@ public class rouletteSpin : MonoBehaviour {
 	}
 	
 	/// <summary>
-	/// The same call starts and stops the wheel; with too few coins it does nothing, even to stop a
-	/// spinning wheel.
+	/// The same call starts and stops the wheel; with too few coins it does not start it, but still
+	/// stops a spinning wheel.
 	/// </summary>
 	public void startSpin(){
-		if (variablesGlobales4x4.jugador.getDinero () < variablesGlobales4x4.spinPrice) {
+		if (!movingOn && variablesGlobales4x4.jugador.getDinero () < variablesGlobales4x4.spinPrice) {
 			return;
 		}
 		

@@ -159,18 +159,17 @@ public class selectLevelButton : MonoBehaviour {
 		}else if (idIndex > 200){
 			//estos niveles no cambian el titulo
 		}else if (idIndex > 150){
-			// idParaMostrar is only set by configurarTexto, so this depends on it having run for
-			// the same idIndex.
-			variablesGlobales4x4.currentLevelToShow = idParaMostrar;
+			// The number within its group, as configurarTexto shows it.
+			variablesGlobales4x4.currentLevelToShow = idIndex - 150;
 			variablesGlobales4x4.tituloPremio = idiomaV2.textoTraducido("Circuito");
 		}else if (idIndex > 100){
-			variablesGlobales4x4.currentLevelToShow = idParaMostrar;
+			variablesGlobales4x4.currentLevelToShow = idIndex - 100;
 			variablesGlobales4x4.tituloPremio = idiomaV2.textoTraducido("Carrera");
 		}else if (idIndex >50){
-			variablesGlobales4x4.currentLevelToShow = idParaMostrar;
+			variablesGlobales4x4.currentLevelToShow = idIndex - 50;
 			variablesGlobales4x4.tituloPremio = idiomaV2.textoTraducido("Estacionar");
 		}else {
-			variablesGlobales4x4.currentLevelToShow = idParaMostrar;
+			variablesGlobales4x4.currentLevelToShow = idIndex;
 			variablesGlobales4x4.tituloPremio = idiomaV2.textoTraducido("Contra Reloj");
 		}
 		

@@ -135,6 +135,10 @@ public class Misiones4x4Tests : Escena
 		Assert.Equal(1f, c.efectoSucio);
 		Assert.True(p.tieneMejora(88));
 		Assert.Equal(";3;1;2;41.5;1;", p.getNivel(3).toString());
+
+		// A second inicializar, the game already loaded, keeps the saved profile.
+		p.inicializar();
+		Assert.Equal(new[] { 150, 150, 7 }, new[] { p.getDinero(), PlayerPrefs.GetInt("dinero"), p.carros[2].colorID });
 	}
 
 	[Fact]
@@ -148,11 +152,14 @@ public class Misiones4x4Tests : Escena
 		Assert.Equal("Enemigo", ia.tag);
 		Assert.True(De<menu>(GameObject.Find("startPanel")).isOpen);
 
+		Text monedas = De<Text>(juego.transform.Find("monedas/info").gameObject);
+		Assert.Equal("0/2", monedas.text);
 		g.startGame();
 		Host.Run(1);
 		Assert.Same(Punto(juego, 0).transform, De<CarAIControl>(ia).target);
 		Toca(juego.transform.Find("monedas/moneda").gameObject, "OnTriggerEnter", jugadorCarro);
 		Assert.Equal(101, variablesGlobales4x4.jugador.getDinero());
+		Assert.Equal("1/2", monedas.text);
 		Toca(Punto(juego, 1), "OnTriggerEnter", jugadorCarro);
 		Toca(Punto(juego, 0), "OnTriggerEnter", jugadorCarro);
 		brujula b = De<brujula>(GameObject.Find("brujula"));
@@ -266,6 +273,12 @@ public class Misiones4x4Tests : Escena
 		Host.Run(1);
 		Assert.True(De<menu>(carga).isOpen);
 		Assert.Equal("Time Trial <b>3</b>", De<Text>(carga).text);
+		// A button for the current level (-1) shows that level's number too.
+		selectLevelButton actual = Boton(-1, De<menu>(carga));
+		Host.Run(1);
+		actual.loadLevelId();
+		Host.Run(1);
+		Assert.Equal("Time Trial <b>3</b>", De<Text>(carga).text);
 		Assert.Empty(UnityEngine.SceneManagement.SceneManager.Requested);
 		Host.RunFor(1.1f);
 		Assert.Equal(new[] { "PruebaTerreno" }, UnityEngine.SceneManagement.SceneManager.Requested);
@@ -332,6 +345,7 @@ public class Misiones4x4Tests : Escena
 		Assert.Equal(101, PlayerPrefs.GetInt("dinero"));
 		Assert.StartsWith(";1;1;3;10", PlayerPrefs.GetString("nivel1"));
 		Assert.StartsWith(";2;1;", PlayerPrefs.GetString("nivel2"));
+		Assert.True(variablesGlobales4x4.nextLevel);
 		Assert.Equal(3, resultado.estrellas.Count(e => e.color.a == 1f));
 	}
 

@@ -317,6 +317,15 @@ public class Tienda4x4Tests : Escena
 		Assert.Equal(35, jugador.getDinero());
 		Assert.Equal("general101", Icono(ruleta.prizePopUp));
 		Assert.Equal("No prize this time", Texto(ruleta.prizePopUp));
+
+		// The last coins pay a spin: the wheel still stops and pays.
+		jugador.descontarDinero(20);
+		ruleta.startSpin();
+		Assert.Equal(5, jugador.getDinero());
+		Host.RunFor(45);
+		ruleta.startSpin();
+		Host.RunFor(30);
+		Assert.Equal("Start Spin", Texto(ruleta.buttonActionSpin));
 	}
 
 	[Fact]
