@@ -231,21 +231,21 @@ public class ActualizarTexto : MonoBehaviour {
 			texto.text = idioma.montado + ": "+ (int)(materialMontado*100) +"% - " + idioma.probando+ ": ("+(int)(materialProbando*100) +"%)";
 			
 		}else	if(tipo == "MejoraParachoques"){
-			int carroNitroMontado = ConfigurarCarros.parachoquesFijo;
-			int carroNitroProbado = PerfilJugador.MiCarro[NavegarCarros.listaIdCArros[NavegarCarros.actual]].idParachoques;
-			int carroNitroMontadoNivel = PerfilJugador.MiParaChoques[carroNitroMontado].nivel;
-			int carroNitroProbadoNivel = PerfilJugador.MiParaChoques[carroNitroProbado].nivel;
-			float materialMontado = variablesGolbales.parachoque[carroNitroMontado] + 0.05f*carroNitroMontadoNivel;
-			float materialProbando = variablesGolbales.parachoque[carroNitroProbado]+ 0.05f*carroNitroProbadoNivel;
+			int carroParachoquesMontado = ConfigurarCarros.parachoquesFijo;
+			int carroParachoquesProbado = PerfilJugador.MiCarro[NavegarCarros.listaIdCArros[NavegarCarros.actual]].idParachoques;
+			int carroParachoquesMontadoNivel = PerfilJugador.MiParaChoques[carroParachoquesMontado].nivel;
+			int carroParachoquesProbadoNivel = PerfilJugador.MiParaChoques[carroParachoquesProbado].nivel;
+			float materialMontado = variablesGolbales.parachoque[carroParachoquesMontado] + 0.05f*carroParachoquesMontadoNivel;
+			float materialProbando = variablesGolbales.parachoque[carroParachoquesProbado]+ 0.05f*carroParachoquesProbadoNivel;
 			texto.text = idioma.montado + ": "+ (int)(materialMontado*100) +"% - " + idioma.probando+ ": ("+(int)(materialProbando*100) +"%)";
 		}else	if(tipo == "MejoraReparacion"){
-			int carroNitroMontado = ConfigurarCarros.reparacionFijo;
-			int carroNitroProbado = PerfilJugador.MiCarro[NavegarCarros.listaIdCArros[NavegarCarros.actual]].idReparacion;
-			int carroNitroMontadoNivel = PerfilJugador.MiReparacion[carroNitroMontado].nivel;
-			int carroNitroProbadoNivel = PerfilJugador.MiReparacion[carroNitroProbado].nivel;
+			int carroReparacionMontado = ConfigurarCarros.reparacionFijo;
+			int carroReparacionProbado = PerfilJugador.MiCarro[NavegarCarros.listaIdCArros[NavegarCarros.actual]].idReparacion;
+			int carroReparacionMontadoNivel = PerfilJugador.MiReparacion[carroReparacionMontado].nivel;
+			int carroReparacionProbadoNivel = PerfilJugador.MiReparacion[carroReparacionProbado].nivel;
 			// Each repair level adds half of the base value, e.g. base 40 at level 2 gives 80.
-			float materialMontado = variablesGolbales.reparacion[carroNitroMontado] + (variablesGolbales.reparacion[carroNitroMontado]/2)*carroNitroMontadoNivel;
-			float materialProbando = variablesGolbales.reparacion[carroNitroProbado]+ (variablesGolbales.reparacion[carroNitroProbado]/2)*carroNitroProbadoNivel;
+			float materialMontado = variablesGolbales.reparacion[carroReparacionMontado] + (variablesGolbales.reparacion[carroReparacionMontado]/2)*carroReparacionMontadoNivel;
+			float materialProbando = variablesGolbales.reparacion[carroReparacionProbado]+ (variablesGolbales.reparacion[carroReparacionProbado]/2)*carroReparacionProbadoNivel;
 			texto.text = idioma.montado + ": "+ (int)(materialMontado) +" - " + idioma.probando+ ": ("+(int)(materialProbando) +")";
 		}else	if(tipo == "MejoraResistencia"){
 			int costoCarro = costo.carro[NavegarCarros.listaIdCArros[NavegarCarros.actual]];
