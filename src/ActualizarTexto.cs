@@ -345,9 +345,9 @@ public class ActualizarTexto : MonoBehaviour {
 			// less the seconds the mechanic has already worked on the next unit.
 			valor = valor* PerfilJugador.velocidadMecanido - variablesGolbales.segundosDesdeLaUltimaReparacion;
 
-			int horas = (int)(valor/60)/60;
-			int minutos = (int)(valor/60)%60;
-			int segundos = (int)valor%60;
+			int horas = valor/60/60;
+			int minutos = valor/60%60;
+			int segundos = valor%60;
 			
 
 			
