@@ -39,9 +39,9 @@ public class NavegarCarros : MonoBehaviour {
         posXDrag = 0;
         // Holds ids of visible cars in profile order; only the first limiteCarrosDesbloqueados
         // entries are filled, the rest stay 0.
-        listaIdCArros=new int[60];
+        listaIdCArros=new int[PerfilJugador.limiteDeCarros];
         int aux=0;
-        for (int n = 0; n < 60; n++)
+        for (int n = 0; n < PerfilJugador.limiteDeCarros; n++)
         {
             if (PerfilJugador.MiCarro[n].visible == true)
             {
@@ -95,9 +95,9 @@ public class NavegarCarros : MonoBehaviour {
 		// Local list shadows the static one, so choosing a random car leaves garage navigation
 		// unchanged.
 		int[] listaIdCArros;
-		listaIdCArros=new int[60];
+		listaIdCArros=new int[PerfilJugador.limiteDeCarros];
 		n=0;
-        for (int k = 0; k < 60; k++)
+        for (int k = 0; k < PerfilJugador.limiteDeCarros; k++)
         {
             if (PerfilJugador.MiCarro[k].bloqueado==false)
             {
