@@ -11,7 +11,7 @@ public class ColorCarroseriaFijo : MonoBehaviour {
 	void Start () {
 		// Index 0..19, since Random.Range with ints excludes the upper bound; colorPintura needs
 		// at least 20 entries.
-		colorJuegoRapido=Random.Range(0,20);
+		colorJuegoRapido=Random.Range(0,PerfilJugador.limiteDeColores);
 		c=GetComponentInParent<carro>();
 		cambiarColor();
 	}

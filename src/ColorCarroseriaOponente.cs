@@ -7,7 +7,7 @@ public class ColorCarroseriaOponente : MonoBehaviour {
 
 	// Use this for initialization
 	void Start () {
-		int c=Random.Range(0,20);
+		int c=Random.Range(0,PerfilJugador.limiteDeColores);
 		cambiarColor(c);
 	}
 	void cambiarColor(int color){
