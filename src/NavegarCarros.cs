@@ -40,24 +40,24 @@ public class NavegarCarros : MonoBehaviour {
         // Holds ids of visible cars in profile order; only the first limiteCarrosDesbloqueados
         // entries are filled, the rest stay 0.
         listaIdCArros=new int[PerfilJugador.limiteDeCarros];
-        int aux=0;
+        int visibles=0;
         for (int n = 0; n < PerfilJugador.limiteDeCarros; n++)
         {
             if (PerfilJugador.MiCarro[n].visible == true)
             {
-                listaIdCArros[aux] = PerfilJugador.MiCarro[n].id;
+                listaIdCArros[visibles] = PerfilJugador.MiCarro[n].id;
                 // Starts the garage on the player's current car; if it is not visible, actual
                 // keeps its last value.
-                if (PerfilJugador.modeloCarro == listaIdCArros[aux])
+                if (PerfilJugador.modeloCarro == listaIdCArros[visibles])
                 {
-                    actual = aux;
+                    actual = visibles;
                 }
-                aux++;
+                visibles++;
                  
             }
             
         }
-        PerfilJugador.limiteCarrosDesbloqueados = aux;
+        PerfilJugador.limiteCarrosDesbloqueados = visibles;
         
     }
 	
