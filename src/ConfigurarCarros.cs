@@ -223,10 +223,10 @@ public class ConfigurarCarros : MonoBehaviour {
         transform.position = new Vector3(0f, 0f, -6f);
 		// Leaving the mode turns off all previews and restores the snapshot, so anything not
 		// bought is dropped.
-		bool var=false;
-		juego.reparacionActivo =var;
-		juego.paraChoquesActivo  =var;
-		juego.nitroActivo  =var;
+		bool activo=false;
+		juego.reparacionActivo =activo;
+		juego.paraChoquesActivo  =activo;
+		juego.nitroActivo  =activo;
 		PerfilJugador.MiCarro[NavegarCarros.listaIdCArros[NavegarCarros.actual]].idColor = colorFijo;
 		PerfilJugador.MiCarro[NavegarCarros.listaIdCArros[NavegarCarros.actual]].idRin=rinFijo;
 		PerfilJugador.MiCarro[NavegarCarros.listaIdCArros[NavegarCarros.actual]].idParachoques=parachoquesFijo;
