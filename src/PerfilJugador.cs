@@ -519,13 +519,13 @@ public class PerfilJugador : MonoBehaviour {
 		// Integer division drops partial ticks: 95 seconds at 30 seconds per tick gives 3 ticks.
 		int vecesQueRepara = variablesGolbales.segundosDesdeLaUltimaReparacion/velocidadMecanido;
 		int reparacionesTotale = 0;
-		bool nocontinuarReparando = true;
+		bool continuarReparando = true;
 		int i;
 		int cuentaReparacionesTotales=0;
 		// The loop stops early once a whole tick repairs nothing, which means every unlocked car
 		// is already at its limit.
-		for(i=0;i<vecesQueRepara && nocontinuarReparando;i++){
-			nocontinuarReparando=false;
+		for(i=0;i<vecesQueRepara && continuarReparando;i++){
+			continuarReparando=false;
 			reparacionesTotale=numeroMecanicos;
 			for(int k=0; k<limiteDeCarros && reparacionesTotale>0;k++){
 				if(!MiCarro[k].bloqueado){
@@ -536,7 +536,7 @@ public class PerfilJugador : MonoBehaviour {
 					if(MiCarro[k].resitenciaActual<limiteR){
 						MiCarro[k].resitenciaActual ++;
 
-						nocontinuarReparando=true;
+						continuarReparando=true;
 						reparacionesTotale--;
 						cuentaReparacionesTotales++;
 						fechaUltimaReparacion=DateTime.UtcNow.ToString();
