@@ -62,7 +62,7 @@ public class generarEnemigos : MonoBehaviour {
 		carril = getNuevoCarril ();
 		// The three starting opponents are placed 30, 20 and 10 units behind this object, one lane
 		// each. Their lanes are not checked against each other.
-		GameObject tmp = (GameObject)Instantiate(oponenteActual, new Vector3(transform.position.x - 30f, 0.3f, variablesGolbales.carril[carril]), Quaternion.identity);
+		GameObject tmp = Instantiate(oponenteActual, new Vector3(transform.position.x - 30f, 0.3f, variablesGolbales.carril[carril]), Quaternion.identity);
 		tmp.SendMessage("carril",carril);
 		
 		skin = Random.Range(0,2);
@@ -72,7 +72,7 @@ public class generarEnemigos : MonoBehaviour {
 			oponenteActual = oponente2;
 		}
 		carril = getNuevoCarril ();
-		tmp = (GameObject)Instantiate(oponenteActual, new Vector3(transform.position.x - 20f, 0.3f, variablesGolbales.carril[carril]), Quaternion.identity);
+		tmp = Instantiate(oponenteActual, new Vector3(transform.position.x - 20f, 0.3f, variablesGolbales.carril[carril]), Quaternion.identity);
 		tmp.SendMessage("carril",carril);
 		
 		skin = Random.Range(0,2);
@@ -82,7 +82,7 @@ public class generarEnemigos : MonoBehaviour {
 			oponenteActual = oponente2;
 		}
 		carril = getNuevoCarril ();
-		tmp = (GameObject)Instantiate(oponenteActual, new Vector3(transform.position.x - 10f, 0.3f, variablesGolbales.carril[carril]), Quaternion.identity);
+		tmp = Instantiate(oponenteActual, new Vector3(transform.position.x - 10f, 0.3f, variablesGolbales.carril[carril]), Quaternion.identity);
 		tmp.SendMessage("carril",carril);
 	}
 	
@@ -93,7 +93,7 @@ public class generarEnemigos : MonoBehaviour {
 		}else{
 			oponenteActual = oponente2;
 		}
-		GameObject tmp = (GameObject)Instantiate(oponenteActual, new Vector3(transform.position.x, 0.5f, variablesGolbales.carril[carril]), Quaternion.identity);
+		GameObject tmp = Instantiate(oponenteActual, new Vector3(transform.position.x, 0.5f, variablesGolbales.carril[carril]), Quaternion.identity);
 		tmp.SendMessage("carril",carril);
 	}
 	
@@ -116,8 +116,7 @@ public class generarEnemigos : MonoBehaviour {
 	}
 	
 	private float distanciaProximoEnemigo(){
-		float distancia = UnityEngine.Random.Range(Nivel.frecuenciaMinimaOponenteEstatica, Nivel.frecuenciaMaximaOponenteEstatica);
-		return distancia;
+		return UnityEngine.Random.Range(Nivel.frecuenciaMinimaOponenteEstatica, Nivel.frecuenciaMaximaOponenteEstatica);
 	}
 	
 	/// <summary>
