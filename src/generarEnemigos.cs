@@ -62,8 +62,8 @@ public class generarEnemigos : MonoBehaviour {
 		carril = getNuevoCarril ();
 		// The three starting opponents are placed 30, 20 and 10 units behind this object, one lane
 		// each. Their lanes are not checked against each other.
-		GameObject tmp = Instantiate(oponenteActual, new Vector3(transform.position.x - 30f, 0.3f, variablesGolbales.carril[carril]), Quaternion.identity);
-		tmp.SendMessage("carril",carril);
+		GameObject nuevoOponente = Instantiate(oponenteActual, new Vector3(transform.position.x - 30f, 0.3f, variablesGolbales.carril[carril]), Quaternion.identity);
+		nuevoOponente.SendMessage("carril",carril);
 		
 		skin = Random.Range(0,2);
 		if(skin == 0){
@@ -72,8 +72,8 @@ public class generarEnemigos : MonoBehaviour {
 			oponenteActual = oponente2;
 		}
 		carril = getNuevoCarril ();
-		tmp = Instantiate(oponenteActual, new Vector3(transform.position.x - 20f, 0.3f, variablesGolbales.carril[carril]), Quaternion.identity);
-		tmp.SendMessage("carril",carril);
+		nuevoOponente = Instantiate(oponenteActual, new Vector3(transform.position.x - 20f, 0.3f, variablesGolbales.carril[carril]), Quaternion.identity);
+		nuevoOponente.SendMessage("carril",carril);
 		
 		skin = Random.Range(0,2);
 		if(skin == 0){
@@ -82,8 +82,8 @@ public class generarEnemigos : MonoBehaviour {
 			oponenteActual = oponente2;
 		}
 		carril = getNuevoCarril ();
-		tmp = Instantiate(oponenteActual, new Vector3(transform.position.x - 10f, 0.3f, variablesGolbales.carril[carril]), Quaternion.identity);
-		tmp.SendMessage("carril",carril);
+		nuevoOponente = Instantiate(oponenteActual, new Vector3(transform.position.x - 10f, 0.3f, variablesGolbales.carril[carril]), Quaternion.identity);
+		nuevoOponente.SendMessage("carril",carril);
 	}
 	
 	private void crearOponente(int carril){
@@ -93,23 +93,23 @@ public class generarEnemigos : MonoBehaviour {
 		}else{
 			oponenteActual = oponente2;
 		}
-		GameObject tmp = Instantiate(oponenteActual, new Vector3(transform.position.x, 0.5f, variablesGolbales.carril[carril]), Quaternion.identity);
-		tmp.SendMessage("carril",carril);
+		GameObject nuevoOponente = Instantiate(oponenteActual, new Vector3(transform.position.x, 0.5f, variablesGolbales.carril[carril]), Quaternion.identity);
+		nuevoOponente.SendMessage("carril",carril);
 	}
 	
 	private int numeroDeEnemigosGenerados(){
 		// A roll in [0, sum of the three chances) picks 1, 2 or 3 opponents.
-		float numero = UnityEngine.Random.Range(0f, Nivel.probabilidadSimpleEstatica + Nivel.probabolidadDobleEstatica + Nivel.probabilidadTripleEstatica);
+		float tirada = UnityEngine.Random.Range(0f, Nivel.probabilidadSimpleEstatica + Nivel.probabolidadDobleEstatica + Nivel.probabilidadTripleEstatica);
 		int contador = 0;
 		// carrilDisponible holds 0 or 1 for each lane, so this adds up the free lanes.
 		foreach(int carril in variablesGolbales.carrilDisponible){
 			contador += carril;
 		}
 		// Three opponents need all four lanes free; two need at least three.
-		if(numero > (Nivel.probabilidadSimpleEstatica+Nivel.probabolidadDobleEstatica) && contador > 3){
+		if(tirada > (Nivel.probabilidadSimpleEstatica+Nivel.probabolidadDobleEstatica) && contador > 3){
 			return 3;
 		}
-		if(numero > Nivel.probabilidadSimpleEstatica && contador > 2){
+		if(tirada > Nivel.probabilidadSimpleEstatica && contador > 2){
 			return 2;
 		}
 		return 1;
