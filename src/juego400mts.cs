@@ -427,8 +427,8 @@ public class juego400mts : MonoBehaviour {
 			PerfilJugador.MiNivel [Nivel.nivelID].mejorDistanciaTotal = ((int)juego.recorrido > PerfilJugador.MiNivel [Nivel.nivelID].mejorDistanciaTotal ? (int)juego.recorrido : PerfilJugador.MiNivel [Nivel.nivelID].mejorDistanciaTotal);
 
 
-			PerfilJugador p3 = new PerfilJugador();
-			p3.guardarPerfil();
+			PerfilJugador perfilScript = new PerfilJugador();
+			perfilScript.guardarPerfil();
 
 
 			if ((publicidad.contadorPartidas % 3 == 0) && (publicidad.contadorPartidas > 0)){
@@ -442,8 +442,8 @@ public class juego400mts : MonoBehaviour {
 			juego.finJuego = true;
 			PerfilJugador.juegoActivo = false;
 			
-			PerfilJugador p1 = new PerfilJugador();
-			p1.desbloquearRecompensaNivel();
+			PerfilJugador perfilScript = new PerfilJugador();
+			perfilScript.desbloquearRecompensaNivel();
 			 
 			PerfilJugador.MiCarro [NavegarCarros.listaIdCArros [NavegarCarros.actual]].kilometraje += juego.recorrido/1000;
 
@@ -472,7 +472,7 @@ public class juego400mts : MonoBehaviour {
 			// progreso del nivel seleccionado
 			PerfilJugador.MiNivel [Nivel.nivelID].mejorDistanciaTotal = Nivel.distanciaEstatica;
 
-			p1.guardarPerfil();
+			perfilScript.guardarPerfil();
 
 			if ((publicidad.contadorPartidas % 3 == 0) && (publicidad.contadorPartidas > 0)){
 				p.ShowInterstitial();
@@ -761,8 +761,8 @@ public class juego400mts : MonoBehaviour {
 			PerfilJugador.MiCarro [NavegarCarros.listaIdCArros [NavegarCarros.actual]].resitenciaActual = juego.vida; 
 			PerfilJugador.credito -= costo.costoReparar;
 
-			PerfilJugador p3 = new PerfilJugador();
-			p3.guardarPerfil();
+			PerfilJugador perfilScript = new PerfilJugador();
+			perfilScript.guardarPerfil();
 			repetirNivel();
 		}
 
@@ -778,8 +778,8 @@ public class juego400mts : MonoBehaviour {
 			PerfilJugador.MiCarro [NavegarCarros.listaIdCArros [NavegarCarros.actual]].resitenciaActual = juego.vida; 
 			PerfilJugador.reparacionRapida --;
 
-			PerfilJugador p3 = new PerfilJugador();
-			p3.guardarPerfil();
+			PerfilJugador perfilScript = new PerfilJugador();
+			perfilScript.guardarPerfil();
 			repetirNivel();
 		}
 	}
@@ -792,8 +792,8 @@ public class juego400mts : MonoBehaviour {
 			int id = NavegarCarros.listaIdCArros[i];
 			if (PerfilJugador.MiCarro[ id ].bloqueado == false && PerfilJugador.MiCarro [id].resitenciaActual > 0 && i != NavegarCarros.actual){
 				NavegarCarros.actual = i;
-				PerfilJugador p3 = new PerfilJugador();
-				p3.guardarPerfil();
+				PerfilJugador perfilScript = new PerfilJugador();
+				perfilScript.guardarPerfil();
 				repetirNivel();
 				break;
 			}
