@@ -267,7 +267,7 @@ public class juego : MonoBehaviour {
 			// The power goes into the first empty slot, up to maximoPoderes. If every slot is
 			// full, the pickup is lost. Id 100 is a coin, not a power.
 			for(int i=0; i<PerfilJugador.maximoPoderes; i++){
-				if(poderes[i] == 0){//capturara el poder solo si el poder disponible
+				if(poderes[i] == (int)EnumTipoPoder.none){//capturara el poder solo si el poder disponible
 					poderes[i] = id;
 					break;
 				}
@@ -484,17 +484,17 @@ public class juego : MonoBehaviour {
 
 	public void activarPoder(int posicion){
 		// A slot holding 0 is empty. The slot is cleared after use, whatever power id it held.
-		if(poderes[posicion] != 0){
-			if(poderes[posicion] == 1){
+		if(poderes[posicion] != (int)EnumTipoPoder.none){
+			if(poderes[posicion] == (int)EnumTipoPoder.nitro){
 				activarNitro();
 			}
-			else if(poderes[posicion] == 2){
+			else if(poderes[posicion] == (int)EnumTipoPoder.reforzarChoque){
 				activarParaChoques();
 			}
-			else if(poderes[posicion] == 3){
+			else if(poderes[posicion] == (int)EnumTipoPoder.reparar){
 				activarReparar();
 			}
-			poderes[posicion] = 0;
+			poderes[posicion] = (int)EnumTipoPoder.none;
 		}
 	}
 

@@ -283,18 +283,18 @@ public class juego400mts : MonoBehaviour {
 	/// </summary>
 	public void activarPoder(int posicion){
 
-		if (juego.poderes[posicion] != 0) {
-			if (juego.poderes [posicion] == 1) {
+		if (juego.poderes[posicion] != (int)EnumTipoPoder.none) {
+			if (juego.poderes [posicion] == (int)EnumTipoPoder.nitro) {
 				juego.activarNitro ();
 	
-			} else if (juego.poderes [posicion] == 2) {
+			} else if (juego.poderes [posicion] == (int)EnumTipoPoder.reforzarChoque) {
 				juego.activarParaChoques ();
 	
-			} else if (juego.poderes [posicion] == 3) {
+			} else if (juego.poderes [posicion] == (int)EnumTipoPoder.reparar) {
 				juego.activarReparar ();
 	
 			}
-			juego.poderes[posicion] = 0;
+			juego.poderes[posicion] = (int)EnumTipoPoder.none;
 		}
 	}
 	
