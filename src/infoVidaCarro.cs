@@ -2,16 +2,16 @@ using UnityEngine;
 
 public class infoVidaCarro : MonoBehaviour {
 
-	private TextMesh creditosTotales;
+	private TextMesh vidaCarro;
 	
 	// Use this for initialization
 	void Start () {
-		creditosTotales = GetComponent<TextMesh>();
+		vidaCarro = GetComponent<TextMesh>();
 	}
 	
 	// Update is called once per frame
 	void Update () {
 		// Shows current over maximum resistance, such as "Vida: 40/100".
-		creditosTotales.text = "Vida: "+PerfilJugador.MiCarro[NavegarCarros.listaIdCArros[NavegarCarros.actual]].resitenciaActual+"/"+PerfilJugador.MiCarro[NavegarCarros.listaIdCArros[NavegarCarros.actual]].resitencia;
+		vidaCarro.text = "Vida: "+PerfilJugador.MiCarro[NavegarCarros.listaIdCArros[NavegarCarros.actual]].resitenciaActual+"/"+PerfilJugador.MiCarro[NavegarCarros.listaIdCArros[NavegarCarros.actual]].resitencia;
 	}
 }
