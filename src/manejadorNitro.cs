@@ -19,12 +19,12 @@ public class manejadorNitro : MonoBehaviour {
 
     public static bool nuevoNitro;
     int nitroActual;
-    carro c;
+    carro miCarro;
 
     // Use this for initialization
     void Start()
     {
-        c=GetComponentInParent<carro>();
+        miCarro=GetComponentInParent<carro>();
         actualizarNitro();
     }
 
@@ -38,7 +38,7 @@ public class manejadorNitro : MonoBehaviour {
     void actualizarNitro()
     {
         // Rival race cars keep their own effect and never consume the flag.
-        if (c.oponentePiques)
+        if (miCarro.oponentePiques)
             return;
 
         // Arcade mode always uses nitro 3; level mode uses the one equipped on the selected car.

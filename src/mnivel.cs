@@ -5,13 +5,13 @@ public class mnivel : MonoBehaviour {
 	private int nivelSeleccionado;
 	private int zonaSelecionada;
 
-	private Nivel n;
+	private Nivel miNivel;
 
 	// Use this for initialization
 	void Start () {
 		nivelSeleccionado = 0;
 		zonaSelecionada = 1;
-		n = new Nivel ();
+		miNivel = new Nivel ();
 	}
 	
 	// Update is called once per frame
@@ -26,7 +26,7 @@ public class mnivel : MonoBehaviour {
 	public void setNivel(int nivel){
 		Nivel.nivelID = nivel;
 
-		n.crearNivel(Nivel.nivelID);
+		miNivel.crearNivel(Nivel.nivelID);
 	}
 
 	public void IniciarJuego(){
