@@ -33,7 +33,7 @@ public class BuyLastItemsController : MonoBehaviour {
     {
         // Parent is set with worldPositionStays false so the row takes the layout of the content
         // panel instead of keeping its world position.
-        BuyLastItem b = Instantiate(itemPrefab).GetComponent<BuyLastItem>() as BuyLastItem;
+        BuyLastItem b = Instantiate(itemPrefab).GetComponent<BuyLastItem>();
         b.initialize(icon, name, cost, color);
         b.transform.SetParent(this.content.transform, false);
     }
