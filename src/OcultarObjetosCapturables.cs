@@ -26,10 +26,10 @@ public class OcultarObjetosCapturables : MonoBehaviour {
 		todosLosObjetos =  GetComponentsInChildren<ObjetoCapturable> ();
 		int cont = 0;
 		objetosVisibles = new bool[todosLosObjetos.Length];
-		int tmp = 0;
+		int indice = 0;
 		foreach (ObjetoCapturable obj in todosLosObjetos) {
-			objetosVisibles[tmp] = false;
-			tmp++;
+			objetosVisibles[indice] = false;
+			indice++;
 		}
 		// Clamped so the random pick loop below can finish.
 		if (contObjetosVisibles > todosLosObjetos.Length) {
@@ -44,13 +44,13 @@ public class OcultarObjetosCapturables : MonoBehaviour {
 				cont++;
 			}
 		}
-		tmp = 0;
+		indice = 0;
 
 		foreach (ObjetoCapturable obj in todosLosObjetos) {
-			if(!objetosVisibles[tmp]){
+			if(!objetosVisibles[indice]){
 				Destroy(obj.gameObject);
 			}
-			tmp++;
+			indice++;
 		}
 		// Reports the kept count to setTotalObjetos on this object.
 		SendMessage ("setTotalObjetos", contObjetosVisibles);
