@@ -21,11 +21,11 @@ public class CauchoCollider : MonoBehaviour {
 			agua=GameObject.Find("SplashAgua");
 			barro=GameObject.Find("SplashBarro");
 		}
-		aguaCaucho=Instantiate(agua,transform.position,transform.rotation) as GameObject;
+		aguaCaucho=Instantiate(agua,transform.position,transform.rotation);
 		// Splashes are turned 90° to line up with the wheel's axis.
 		aguaCaucho.transform.Rotate(new Vector3(0,90,0));
 		aguaCaucho.transform.parent=gameObject.transform;
-		barroCaucho=Instantiate(barro,transform.position,transform.rotation) as GameObject;
+		barroCaucho=Instantiate(barro,transform.position,transform.rotation);
 		barroCaucho.transform.Rotate(new Vector3(0,90,0));
 		barroCaucho.transform.parent=gameObject.transform;
 		// Water is the default effect until setMaterial chooses another.

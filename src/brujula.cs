@@ -47,7 +47,7 @@ public class brujula : MonoBehaviour
 		// The timer keeps running while fantasmaActivo is false, so turning it on can spawn a
 		// ghost on the next frame.
 		if (time > spamFantasma && fantasmaActivo) {
-			GameObject temp = (GameObject)Instantiate (fantasma, new Vector3(owner.position.x, owner.position.y, owner.position.z),transform.rotation);
+			GameObject temp = Instantiate (fantasma, new Vector3(owner.position.x, owner.position.y, owner.position.z),transform.rotation);
 			temp.transform.position = new Vector3( owner.position.x, owner.position.y, owner.position.z );
 			fantasmaBrujula fantasmaControl = temp.GetComponent<fantasmaBrujula>();
 			fantasmaControl.setTarget(target);

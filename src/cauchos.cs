@@ -78,88 +78,88 @@ public class cauchos : MonoBehaviour {
 		// caucho20.
 		switch (this.rinActual+1) {
 		case 1:
-			this.rueda = (GameObject)Instantiate(caucho1, new Vector3(0f, 0f, 0f), Quaternion.identity);
+			this.rueda = Instantiate(caucho1, new Vector3(0f, 0f, 0f), Quaternion.identity);
 			ajustarRueda( this.rueda );
 			break;
 		case 2:
-			this.rueda = (GameObject)Instantiate(caucho2, new Vector3(0f, 0f, 0f), Quaternion.identity);
+			this.rueda = Instantiate(caucho2, new Vector3(0f, 0f, 0f), Quaternion.identity);
 			ajustarRueda( this.rueda );
 			break;
 		case 3:
-			this.rueda = (GameObject)Instantiate(caucho3, new Vector3(0f, 0f, 0f), Quaternion.identity);
+			this.rueda = Instantiate(caucho3, new Vector3(0f, 0f, 0f), Quaternion.identity);
 			ajustarRueda( this.rueda );
 			break;
 		case 4:
-			this.rueda = (GameObject)Instantiate(caucho4, new Vector3(0f, 0f, 0f), Quaternion.identity);
+			this.rueda = Instantiate(caucho4, new Vector3(0f, 0f, 0f), Quaternion.identity);
 			ajustarRueda( this.rueda );
 			break;
 		case 5:
-			this.rueda = (GameObject)Instantiate(caucho5, new Vector3(0f, 0f, 0f), Quaternion.identity);
+			this.rueda = Instantiate(caucho5, new Vector3(0f, 0f, 0f), Quaternion.identity);
 			ajustarRueda( this.rueda );
 			break;
 		case 6:
-			this.rueda = (GameObject)Instantiate(caucho6, new Vector3(0f, 0f, 0f), Quaternion.identity);
+			this.rueda = Instantiate(caucho6, new Vector3(0f, 0f, 0f), Quaternion.identity);
 			ajustarRueda( this.rueda );
 			break;
 		case 7:
-			this.rueda = (GameObject)Instantiate(caucho7, new Vector3(0f, 0f, 0f), Quaternion.identity);
+			this.rueda = Instantiate(caucho7, new Vector3(0f, 0f, 0f), Quaternion.identity);
 			ajustarRueda( this.rueda );
 			break;
 		case 8:
-			this.rueda = (GameObject)Instantiate(caucho8, new Vector3(0f, 0f, 0f), Quaternion.identity);
+			this.rueda = Instantiate(caucho8, new Vector3(0f, 0f, 0f), Quaternion.identity);
 			ajustarRueda( this.rueda );
 			break;
 		case 9:
-			this.rueda = (GameObject)Instantiate(caucho9, new Vector3(0f, 0f, 0f), Quaternion.identity);
+			this.rueda = Instantiate(caucho9, new Vector3(0f, 0f, 0f), Quaternion.identity);
 			ajustarRueda( this.rueda );
 			break;
 		case 10:
-			this.rueda = (GameObject)Instantiate(caucho10, new Vector3(0f, 0f, 0f), Quaternion.identity);
+			this.rueda = Instantiate(caucho10, new Vector3(0f, 0f, 0f), Quaternion.identity);
 			ajustarRueda( this.rueda );
 			break;
 		case 11:
-			this.rueda = (GameObject)Instantiate(caucho11, new Vector3(0f, 0f, 0f), Quaternion.identity);
+			this.rueda = Instantiate(caucho11, new Vector3(0f, 0f, 0f), Quaternion.identity);
 			ajustarRueda( this.rueda );
 			break;
 		case 12:
-			this.rueda = (GameObject)Instantiate(caucho12, new Vector3(0f, 0f, 0f), Quaternion.identity);
+			this.rueda = Instantiate(caucho12, new Vector3(0f, 0f, 0f), Quaternion.identity);
 			ajustarRueda( this.rueda );
 			break;
 		case 13:
-			this.rueda = (GameObject)Instantiate(caucho13, new Vector3(0f, 0f, 0f), Quaternion.identity);
+			this.rueda = Instantiate(caucho13, new Vector3(0f, 0f, 0f), Quaternion.identity);
 			ajustarRueda( this.rueda );
 			break;
 		case 14:
-			this.rueda = (GameObject)Instantiate(caucho14, new Vector3(0f, 0f, 0f), Quaternion.identity);
+			this.rueda = Instantiate(caucho14, new Vector3(0f, 0f, 0f), Quaternion.identity);
 			ajustarRueda( this.rueda );
 			break;
 		case 15:
-			this.rueda = (GameObject)Instantiate(caucho15, new Vector3(0f, 0f, 0f), Quaternion.identity);
+			this.rueda = Instantiate(caucho15, new Vector3(0f, 0f, 0f), Quaternion.identity);
 			ajustarRueda( this.rueda );
 			break;
 		case 16:
-			this.rueda = (GameObject)Instantiate(caucho16, new Vector3(0f, 0f, 0f), Quaternion.identity);
+			this.rueda = Instantiate(caucho16, new Vector3(0f, 0f, 0f), Quaternion.identity);
 			ajustarRueda( this.rueda );
 			break;
 		case 17:
-			this.rueda = (GameObject)Instantiate(caucho17, new Vector3(0f, 0f, 0f), Quaternion.identity);
+			this.rueda = Instantiate(caucho17, new Vector3(0f, 0f, 0f), Quaternion.identity);
 			ajustarRueda( this.rueda );
 			break;
 		case 18:
-			this.rueda = (GameObject)Instantiate(caucho18, new Vector3(0f, 0f, 0f), Quaternion.identity);
+			this.rueda = Instantiate(caucho18, new Vector3(0f, 0f, 0f), Quaternion.identity);
 			ajustarRueda(this.rueda );
 			break;
 		case 19:
-			this.rueda = (GameObject)Instantiate(caucho19, new Vector3(0f, 0f, 0f), Quaternion.identity);
+			this.rueda = Instantiate(caucho19, new Vector3(0f, 0f, 0f), Quaternion.identity);
 			ajustarRueda(this.rueda);
 			break;
 		case 20:
-			this.rueda = (GameObject)Instantiate(caucho20, new Vector3(0f, 0f, 0f), Quaternion.identity);
+			this.rueda = Instantiate(caucho20, new Vector3(0f, 0f, 0f), Quaternion.identity);
 			ajustarRueda( this.rueda );
 			break;
 		// Any id outside 0..19, negative ones included, falls back to caucho20.
 		default:
-			this.rueda = (GameObject)Instantiate(caucho20, new Vector3(0f, 0f, 0f), Quaternion.identity);
+			this.rueda = Instantiate(caucho20, new Vector3(0f, 0f, 0f), Quaternion.identity);
 			ajustarRueda( this.rueda );
 			break;
 		}

@@ -38,7 +38,7 @@ public class controlMultiplexer : MonoBehaviour {
 		if (acelerometro == null) {
 			return;
 		}
-		controlAcual=(GameObject)Instantiate (acelerometro,new Vector3(),new Quaternion());
+		controlAcual=Instantiate (acelerometro,new Vector3(),new Quaternion());
 		variablesGlobales4x4.jugador.setControlActual (0);
     }
 	public void activarArrastrar(){
@@ -48,7 +48,7 @@ public class controlMultiplexer : MonoBehaviour {
 		if (arrastrar == null) {
 			return;
 		}
-		controlAcual=(GameObject)Instantiate (arrastrar,new Vector3(),new Quaternion());
+		controlAcual=Instantiate (arrastrar,new Vector3(),new Quaternion());
 		variablesGlobales4x4.jugador.setControlActual (2);
     }
 	public void activarBotones(){
@@ -58,7 +58,7 @@ public class controlMultiplexer : MonoBehaviour {
 		if (botones == null) {
 			return;
 		}
-		controlAcual=(GameObject)Instantiate (botones,new Vector3(),new Quaternion());
+		controlAcual=Instantiate (botones,new Vector3(),new Quaternion());
 		variablesGlobales4x4.jugador.setControlActual (1);
     }
 }
