@@ -45,7 +45,7 @@ public class manejadorDeCarros : MonoBehaviour {
 			Destroy(variablesGlobales4x4.carroOponente[id].gameObject);
 		// Integer Random.Range excludes the max, so any prefab index can be picked. The rotation
 		// comes from this spawner, not from pos.
-		variablesGlobales4x4.carroOponente[id] = Instantiate(listaCarro[Random.Range(0,listaCarro.Length)], posActual, transform.rotation)as GameObject;	
+		variablesGlobales4x4.carroOponente[id] = Instantiate(listaCarro[Random.Range(0,listaCarro.Length)], posActual, transform.rotation);	
 		CarUserControl script = variablesGlobales4x4.carroOponente[id].GetComponent<CarUserControl>();
 		script.enabled=false;
 			AutoOwner ao = variablesGlobales4x4.carroOponente[id].GetComponent<AutoOwner>();
@@ -67,7 +67,7 @@ public class manejadorDeCarros : MonoBehaviour {
 	         
 		// This mirrors the opponent setup: the AI components are disabled and the tag marks the
 		// car as the player.
-		variablesGlobales4x4.carro = Instantiate(listaCarro[variablesGlobales4x4.jugador.modeloCarro], pos.position, transform.rotation)as GameObject;	
+		variablesGlobales4x4.carro = Instantiate(listaCarro[variablesGlobales4x4.jugador.modeloCarro], pos.position, transform.rotation);	
 		CarAIControl script = variablesGlobales4x4.carro.GetComponent<CarAIControl>();
 		script.enabled=false;
 		mecanicaOponenteCarrera mos = variablesGlobales4x4.carro.GetComponent<mecanicaOponenteCarrera>();
@@ -87,7 +87,7 @@ public class manejadorDeCarros : MonoBehaviour {
                 Destroy(variablesGlobales4x4.carro.gameObject);
             variablesGlobales4x4.jugador.modeloCarro++;
 
-            variablesGlobales4x4.carro = Instantiate(listaCarro[variablesGlobales4x4.jugador.modeloCarro], transform.position, transform.rotation)as GameObject;
+            variablesGlobales4x4.carro = Instantiate(listaCarro[variablesGlobales4x4.jugador.modeloCarro], transform.position, transform.rotation);
 
 		}
 	}
@@ -102,7 +102,7 @@ public class manejadorDeCarros : MonoBehaviour {
                 Destroy(variablesGlobales4x4.carro.gameObject);
             variablesGlobales4x4.jugador.modeloCarro--;
 
-            variablesGlobales4x4.carro = Instantiate(listaCarro[variablesGlobales4x4.jugador.modeloCarro], transform.position, transform.rotation)as GameObject;
+            variablesGlobales4x4.carro = Instantiate(listaCarro[variablesGlobales4x4.jugador.modeloCarro], transform.position, transform.rotation);
 
 		}
 	}

@@ -21,7 +21,7 @@ public class messageHandler : MonoBehaviour {
 	/// fit the layout.
 	/// </summary>
 	public void addMessageSimple(string text){
-		GameObject temp = (GameObject) Instantiate (messagePrefabText);
+		GameObject temp = Instantiate (messagePrefabText);
 		temp.transform.parent = this.transform;
 		temp.BroadcastMessage ("setText",text);
 	}
@@ -30,7 +30,7 @@ public class messageHandler : MonoBehaviour {
 	/// Numbered messages: the shown number is cont plus 1, so the first is 1.
 	/// </summary>
 	public void addMessageCont(string text){
-		GameObject temp = (GameObject) Instantiate (messagePrefab);
+		GameObject temp = Instantiate (messagePrefab);
 		temp.transform.parent = this.transform;
 		temp.BroadcastMessage ("setMessageID",cont);
 		temp.BroadcastMessage ("setText",text);

@@ -22,7 +22,7 @@ public class puntoDeMontajeAccesorio : MonoBehaviour {
 		// The old accessory is destroyed first so one mount point holds at most one model.
 		if(accesorioObj!=null)Destroy (accesorioObj);
 		// crea  objeto
-		accesorioObj= Instantiate(accesorio) as GameObject;
+		accesorioObj= Instantiate(accesorio);
 		//Posiciona el accesorio
 		accesorioObj.transform.position=transform.position;
 		accesorioObj.transform.rotation=transform.rotation;
