@@ -128,7 +128,7 @@ public class gameParking : gameQuavoRo {
 		// Example with a 60 s limit: 30 s gives 0.5 and three stars, 48 s gives 0.8 and two, 55 s
 		// gives about 0.92 and one, 57 s or more gives none. With a limit of -1 the sign flip
 		// below makes this the elapsed seconds.
-		float porcentajeTiempo = timeCompleteLevel / (float) variablesGlobales4x4.tiempoParaCompletarNivelActual;
+		float porcentajeTiempo = timeCompleteLevel / variablesGlobales4x4.tiempoParaCompletarNivelActual;
 		if (porcentajeTiempo < 0) {
 			porcentajeTiempo = porcentajeTiempo * -1;		
 		}

@@ -285,7 +285,7 @@ public class perfilJugador4x4 {
 			contador += niv.estrellasActuales;
 		}
 		string cadena = contador+"/"+estrellasTotales+"   "+
-		 				string.Format("{0:00}",((float)contador/(float)estrellasTotales)*100.0f)+
+		 				string.Format("{0:00}",((float)contador/estrellasTotales)*100.0f)+
 						"%";
 		return cadena;
 	}
