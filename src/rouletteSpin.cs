@@ -114,8 +114,8 @@ public class rouletteSpin : MonoBehaviour {
 			stop=true;
 			ready=false;
 
-			variablesGlobales4x4 id = new variablesGlobales4x4 ();
-			item temp = id.getItem (0);
+			variablesGlobales4x4 globales = new variablesGlobales4x4 ();
+			item temp = globales.getItem (0);
 		}
 	}
 	
@@ -136,70 +136,70 @@ public class rouletteSpin : MonoBehaviour {
 	/// 8, 11 give three times spinPrice; 3 gives nothing.
 	/// </summary>
 	public void unlockPrize(int id){
-		int aux=0;
-		bool band=false;
+		int intentos=0;
+		bool encontrado=false;
 		int value=-999;
 		variablesGlobales4x4.descripcionPremio = idiomaV2.textoTraducido("Gana premio ruleta");
 		if (id == 0 || id == 4 || id == 7) {
 
 			// Random retries with a limit, so a player owning most items may get no item even when
 			// one is left unowned.
-			while(!band && aux<30){
+			while(!encontrado && intentos<30){
 				value=Random.Range(0,30);
 				if(!variablesGlobales4x4.jugador.tieneMejora(value))
 				{
 					variablesGlobales4x4.jugador.desBloquearItem(ListaDeItems.items[value]);
 					variablesGlobales4x4.tituloPremio = ListaDeItems.items[value].name;
 					variablesGlobales4x4.descripcionPremio = variablesGlobales4x4.descripcionPremio+" "+ListaDeItems.items[value].name;
-					band=true;
+					encontrado=true;
 				}
 				else{
-					aux++;
+					intentos++;
 				}
 			}
-			if(aux==30){
+			if(intentos==30){
 				prizePopUp.BroadcastMessage ("updateIcon", 100);
 			}
 			else{
 				prizePopUp.BroadcastMessage ("updateIcon", value);
 			}
 		} else if (id == 1 || id == 5 || id == 9) {
-			while(!band && aux<20){
+			while(!encontrado && intentos<20){
 				value=Random.Range(31,51);
 				if(!variablesGlobales4x4.jugador.tieneMejora(value))
 				{
 					variablesGlobales4x4.jugador.desBloquearItem(ListaDeItems.items[value]);
 					variablesGlobales4x4.tituloPremio = ListaDeItems.items[value].name;
 					variablesGlobales4x4.descripcionPremio = variablesGlobales4x4.descripcionPremio+" "+ListaDeItems.items[value].name;
-					band=true;
+					encontrado=true;
 				}
 				else{
-					aux++;
+					intentos++;
 				}
 			}
-			if(aux==20){
+			if(intentos==20){
 				prizePopUp.BroadcastMessage ("updateIcon", 100);
 			}
 			else{
 				prizePopUp.BroadcastMessage ("updateIcon", value);
 			}
 		} else if (id == 2 || id == 6 || id == 10) {
-			while(!band && aux<40){
+			while(!encontrado && intentos<40){
 				value=Random.Range(51,91);
 				if(!variablesGlobales4x4.jugador.tieneMejora(value))
 				{
 					variablesGlobales4x4.jugador.desBloquearItem(ListaDeItems.items[value]);
 					variablesGlobales4x4.tituloPremio = ListaDeItems.items[value].name;
 					variablesGlobales4x4.descripcionPremio = variablesGlobales4x4.descripcionPremio+" "+ListaDeItems.items[value].name;
-					band=true;
+					encontrado=true;
 				}
 				else{
-					aux++;
+					intentos++;
 				}
 			}
 			// Only this group refunds spinPrice when no unowned item was found; the other groups
 			// give nothing.
-			if(aux==40){
+			if(intentos==40){
 				prizePopUp.BroadcastMessage ("updateIcon", 100);
 				variablesGlobales4x4.jugador.agregarDinero(variablesGlobales4x4.spinPrice);
 			}
