@@ -71,14 +71,14 @@ public class gameParking : gameQuavoRo {
 	}
 
 	public static string getGameTimeString(){
-		int temporal  = 0;
+		int valorSegundos  = 0;
 		// Example: a 60 s limit with 45.3 s elapsed shows "00:15.00" above "00:45.30". Once over
 		// time the countdown stays at zero.
-		temporal = variablesGlobales4x4.tiempoParaCompletarNivelActual -  (int)gameTime;
-		if (temporal < 0) {// el tiempo de completar es menor que 0
-			temporal = 0;	
+		valorSegundos = variablesGlobales4x4.tiempoParaCompletarNivelActual -  (int)gameTime;
+		if (valorSegundos < 0) {// el tiempo de completar es menor que 0
+			valorSegundos = 0;	
 		}
-		return variablesGlobales4x4.formatoTiempo (temporal) + "\n" + variablesGlobales4x4.formatoTiempo (gameTime);
+		return variablesGlobales4x4.formatoTiempo (valorSegundos) + "\n" + variablesGlobales4x4.formatoTiempo (gameTime);
 	}
 
 	

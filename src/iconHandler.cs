@@ -6,9 +6,9 @@ public class iconHandler : MonoBehaviour {
 	Image icono;
 	// Use this for initialization
 	void Start () {
-		GameObject temp=GameObject.Find ("ListaDeIconos");
-		if (temp != null)
-			iconos = temp.GetComponent<listaIconos> ();
+		GameObject objetoLista=GameObject.Find ("ListaDeIconos");
+		if (objetoLista != null)
+			iconos = objetoLista.GetComponent<listaIconos> ();
 		else
 			Debug.Log ("Falta un objeto llamado |ListaDeIconos|");
 
@@ -30,9 +30,9 @@ public class iconHandler : MonoBehaviour {
 			icono=this.GetComponent<Image> ();
 		}
 		if (iconos == null) {
-			GameObject temp=GameObject.Find ("ListaDeIconos");
-			if (temp != null)
-				iconos = temp.GetComponent<listaIconos> ();
+			GameObject objetoLista=GameObject.Find ("ListaDeIconos");
+			if (objetoLista != null)
+				iconos = objetoLista.GetComponent<listaIconos> ();
 		}
 		
 		// With no ListaDeIconos object the sprite stays unchanged.

@@ -26,18 +26,18 @@ public class infiniteScrollControl : MonoBehaviour {
 	}
 
 	void change(int direction){
-		GameObject temp=null;
+		GameObject panel=null;
 		switch(direction){
 		// Direction 1 is up and -1 is down. Any other value does nothing.
 		case 1:
 			Debug.Log("UPPING");
-			temp = transform.GetChild(panels.Count-1).gameObject;
-			temp.transform.SetAsFirstSibling();
+			panel = transform.GetChild(panels.Count-1).gameObject;
+			panel.transform.SetAsFirstSibling();
 			break;
 		case -1:
 			Debug.Log("DOWNING");
-			temp = transform.GetChild(0).gameObject;
-			temp.transform.SetAsLastSibling();
+			panel = transform.GetChild(0).gameObject;
+			panel.transform.SetAsLastSibling();
 			break;
 		default:
 			

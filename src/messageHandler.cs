@@ -21,19 +21,19 @@ public class messageHandler : MonoBehaviour {
 	/// fit the layout.
 	/// </summary>
 	public void addMessageSimple(string text){
-		GameObject temp = Instantiate (messagePrefabText);
-		temp.transform.parent = this.transform;
-		temp.BroadcastMessage ("setText",text);
+		GameObject mensaje = Instantiate (messagePrefabText);
+		mensaje.transform.parent = this.transform;
+		mensaje.BroadcastMessage ("setText",text);
 	}
 
 	/// <summary>
 	/// Numbered messages: the shown number is cont plus 1, so the first is 1.
 	/// </summary>
 	public void addMessageCont(string text){
-		GameObject temp = Instantiate (messagePrefab);
-		temp.transform.parent = this.transform;
-		temp.BroadcastMessage ("setMessageID",cont);
-		temp.BroadcastMessage ("setText",text);
+		GameObject mensaje = Instantiate (messagePrefab);
+		mensaje.transform.parent = this.transform;
+		mensaje.BroadcastMessage ("setMessageID",cont);
+		mensaje.BroadcastMessage ("setText",text);
 		cont++;
 	}
 }

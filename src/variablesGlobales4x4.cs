@@ -120,9 +120,9 @@ public class variablesGlobales4x4 : MonoBehaviour
 	/// </summary>
 	public item getItem(int id){
 		if (data == null) {
-						GameObject tem = GameObject.Find ("listaDeItems");
-						if (tem != null) {
-								data = tem.GetComponent<ListaDeItems> ();
+						GameObject objetoLista = GameObject.Find ("listaDeItems");
+						if (objetoLista != null) {
+								data = objetoLista.GetComponent<ListaDeItems> ();
 						}
 						else {
 								Debug.Log ("Debe agragar un objeto lista de item a la scena");
@@ -138,9 +138,9 @@ public class variablesGlobales4x4 : MonoBehaviour
 	/// car.
 	/// </summary>
 	public void iniciaizarItems(){
-		GameObject tem = GameObject.Find ("listaDeItems");
-		if (tem != null) {
-						data = tem.GetComponent<ListaDeItems> ();
+		GameObject objetoLista = GameObject.Find ("listaDeItems");
+		if (objetoLista != null) {
+						data = objetoLista.GetComponent<ListaDeItems> ();
 				}
 		else {
 						Debug.Log ("Debe agragar un objeto lista de item a la scena");
