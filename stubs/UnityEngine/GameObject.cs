@@ -23,8 +23,8 @@ namespace UnityEngine
 		public GameObject(string name, params Type[] components)
 		{
 			this.name = name;
-			Type tt = components != null ? components.FirstOrDefault(c => c != null && typeof(Transform).IsAssignableFrom(c)) : null;
-			transform = (Transform)Activator.CreateInstance(tt ?? typeof(Transform), true);
+			Type transformType = components != null ? components.FirstOrDefault(c => c != null && typeof(Transform).IsAssignableFrom(c)) : null;
+			transform = (Transform)Activator.CreateInstance(transformType ?? typeof(Transform), true);
 			Attach(transform);
 			Host.Register(this);
 			if (components != null)
