@@ -269,7 +269,7 @@ public class ConfigurarCarros : MonoBehaviour {
             }
         }
     }
-    #region metodos_nitro
+    #region metodos_materialParachoques
     public void subirMateria()
     {
         // Material ids are kept within 1..6 by this and bajarMaterial.
