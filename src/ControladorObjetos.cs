@@ -14,7 +14,7 @@ public class ControladorObjetos : MonoBehaviour {
 		// restanteEstatico drops below 90.
 		if (juego.tiempo > 5 && juego.restanteEstatico < 90 && meta == false) {
 			meta = true;
-			GameObject miGO = Instantiate(finNivel, gameObject.transform.position, Quaternion.identity) as GameObject;
+			GameObject miGO = Instantiate(finNivel, gameObject.transform.position, Quaternion.identity);
 			// The finish line is turned 90 degrees on z, then moved 5 along its rotated local x.
 			miGO.transform.Rotate(0, 0, 90);
 			miGO.transform.Translate(5,0,0);

@@ -55,38 +55,38 @@ public class manejadorNitro : MonoBehaviour {
         switch (nitroActual)
         {
             case 0:
-                tmp = (GameObject)Instantiate(nitro1,new Vector3(0,0,0),Quaternion.identity); 
+                tmp = Instantiate(nitro1,new Vector3(0,0,0),Quaternion.identity); 
                 tmp.transform.parent = gameObject.transform;
                 // The instance starts at the origin, so this moves it to the car's world position.
                 tmp.transform.Translate(gameObject.transform.position);
                 tmp.transform.Rotate(gameObject.transform.rotation.eulerAngles);
                 break;
             case 1:
-                tmp = (GameObject)Instantiate(nitro2, new Vector3(0, 0, 0), Quaternion.identity);
+                tmp = Instantiate(nitro2, new Vector3(0, 0, 0), Quaternion.identity);
                 tmp.transform.parent = gameObject.transform;
                 tmp.transform.Translate(gameObject.transform.position);
                 tmp.transform.Rotate(gameObject.transform.rotation.eulerAngles);
                 break;
             case 2:
-                tmp = (GameObject)Instantiate(nitro3, new Vector3(0, 0, 0), Quaternion.identity);
+                tmp = Instantiate(nitro3, new Vector3(0, 0, 0), Quaternion.identity);
                 tmp.transform.parent = gameObject.transform;
                 tmp.transform.Translate(gameObject.transform.position);
                 tmp.transform.Rotate(gameObject.transform.rotation.eulerAngles);
                 break;
             case 3:
-                tmp = (GameObject)Instantiate(nitro4, new Vector3(0, 0, 0), Quaternion.identity);
+                tmp = Instantiate(nitro4, new Vector3(0, 0, 0), Quaternion.identity);
                 tmp.transform.parent = gameObject.transform;
                 tmp.transform.Translate(gameObject.transform.position);
                 tmp.transform.Rotate(gameObject.transform.rotation.eulerAngles);
                 break;
             case 4:
-                tmp = (GameObject)Instantiate(nitro5, new Vector3(0, 0, 0), Quaternion.identity);
+                tmp = Instantiate(nitro5, new Vector3(0, 0, 0), Quaternion.identity);
                 tmp.transform.parent = gameObject.transform;
                 tmp.transform.Translate(gameObject.transform.position);
                 tmp.transform.Rotate(gameObject.transform.rotation.eulerAngles);
                 break;
             case 5:
-                tmp = (GameObject)Instantiate(nitro6, new Vector3(0, 0, 0), Quaternion.identity);
+                tmp = Instantiate(nitro6, new Vector3(0, 0, 0), Quaternion.identity);
                 tmp.transform.parent = gameObject.transform;
                 tmp.transform.Translate(gameObject.transform.position);
                 tmp.transform.Rotate(gameObject.transform.rotation.eulerAngles);

@@ -32,7 +32,7 @@ public class manejadorReparacion : MonoBehaviour {
         // Static flag: the first instance to update clears it for every other one.
         nuevoReparacion = false;
         Destroy(tmp);
-        tmp = (GameObject)Instantiate(particulas[reparacionActual], new Vector3(0, 0, 0), Quaternion.identity);
+        tmp = Instantiate(particulas[reparacionActual], new Vector3(0, 0, 0), Quaternion.identity);
         tmp.transform.parent = gameObject.transform;
         tmp.transform.Translate(gameObject.transform.position);
         tmp.transform.Rotate(gameObject.transform.rotation.eulerAngles);

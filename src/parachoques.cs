@@ -83,21 +83,21 @@ public class parachoques : MonoBehaviour {
 	/// </summary>
 	public void crearParachoques(){
 		if(parachoquesActual == 0){
-			tmp = (GameObject)Instantiate(skinParachoque, new Vector3(0f, 0f, 0f), Quaternion.identity);
+			tmp = Instantiate(skinParachoque, new Vector3(0f, 0f, 0f), Quaternion.identity);
 		}else if(parachoquesActual == 1){
-			tmp = (GameObject)Instantiate(skinParachoque2, new Vector3(0f, 0f, 0f), Quaternion.identity);
+			tmp = Instantiate(skinParachoque2, new Vector3(0f, 0f, 0f), Quaternion.identity);
 		}else if(parachoquesActual == 2){
-			tmp = (GameObject)Instantiate(skinParachoque3, new Vector3(0f, 0f, 0f), Quaternion.identity);
+			tmp = Instantiate(skinParachoque3, new Vector3(0f, 0f, 0f), Quaternion.identity);
 		}else if(parachoquesActual== 3){
-			tmp = (GameObject)Instantiate(skinParachoque4, new Vector3(0f, 0f, 0f), Quaternion.identity);
+			tmp = Instantiate(skinParachoque4, new Vector3(0f, 0f, 0f), Quaternion.identity);
 		}else if(parachoquesActual == 4){
-			tmp = (GameObject)Instantiate(skinParachoque5, new Vector3(0f, 0f, 0f), Quaternion.identity);
+			tmp = Instantiate(skinParachoque5, new Vector3(0f, 0f, 0f), Quaternion.identity);
 		}else if(parachoquesActual == 5){
-			tmp = (GameObject)Instantiate(skinParachoque6, new Vector3(0f, 0f, 0f), Quaternion.identity);
+			tmp = Instantiate(skinParachoque6, new Vector3(0f, 0f, 0f), Quaternion.identity);
 		}else if(parachoquesActual == 6){
-			tmp = (GameObject)Instantiate(skinParachoque7, new Vector3(0f, 0f, 0f), Quaternion.identity);
+			tmp = Instantiate(skinParachoque7, new Vector3(0f, 0f, 0f), Quaternion.identity);
 		}else if(parachoquesActual == 7){
-			tmp = (GameObject)Instantiate(skinParachoque8, new Vector3(0f, 0f, 0f), Quaternion.identity);
+			tmp = Instantiate(skinParachoque8, new Vector3(0f, 0f, 0f), Quaternion.identity);
 		}
 		// For any other id tmp keeps its last value, or is null if nothing was created yet.
 		tmp.transform.parent = gameObject.transform;
