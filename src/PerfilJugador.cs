@@ -567,7 +567,7 @@ public class PerfilJugador : MonoBehaviour {
 	/// desbloqueadaRecompensa1. Nivel.nivelID must be between 0 and 99 to index MiNivel.
 	/// </summary>
 	public void desbloquearRecompensaNivel () {
-		if(MiNivel[((Nivel.nivelID))].desbloqueadaRecompensa1 ==1){
+		if(MiNivel[Nivel.nivelID].desbloqueadaRecompensa1 ==1){
 			return;
 		}
 		
@@ -578,94 +578,94 @@ public class PerfilJugador : MonoBehaviour {
 			
 		case 0:
 			colorRandom();
-			MiNivel[((Nivel.nivelID))].desbloqueadaRecompensa1 =1;
+			MiNivel[Nivel.nivelID].desbloqueadaRecompensa1 =1;
 			break;
 		case 1:
 			rinRandom();
-			MiNivel[((Nivel.nivelID))].desbloqueadaRecompensa1 =1;
+			MiNivel[Nivel.nivelID].desbloqueadaRecompensa1 =1;
 			break;
 			
 		case 2:
 			colorRandom();
-			MiNivel[((Nivel.nivelID))].desbloqueadaRecompensa1 =1;
+			MiNivel[Nivel.nivelID].desbloqueadaRecompensa1 =1;
 			break;
 			
 		case 3:
 			rinRandom();
-			MiNivel[((Nivel.nivelID))].desbloqueadaRecompensa1 =1;
+			MiNivel[Nivel.nivelID].desbloqueadaRecompensa1 =1;
 			break;
 		case 4:
 			MiNitro[1].bloqueado = false;
-			MiNivel[((Nivel.nivelID))].desbloqueadaRecompensa1 =1;
+			MiNivel[Nivel.nivelID].desbloqueadaRecompensa1 =1;
 			break;
 			
 		case 5:
 			MiParaChoques[1].bloqueado = false;
-			MiNivel[((Nivel.nivelID))].desbloqueadaRecompensa1 =1;
+			MiNivel[Nivel.nivelID].desbloqueadaRecompensa1 =1;
 			break;
 			
 		case 6:
 			MiReparacion[1].bloqueado = false;
-			MiNivel[((Nivel.nivelID))].desbloqueadaRecompensa1 =1;
+			MiNivel[Nivel.nivelID].desbloqueadaRecompensa1 =1;
 			break;
 			
 		case 7:
 			colorRandom();
-			MiNivel[((Nivel.nivelID))].desbloqueadaRecompensa1 =1;
+			MiNivel[Nivel.nivelID].desbloqueadaRecompensa1 =1;
 			break;
 			
 		case 8:
 			rinRandom();
-			MiNivel[((Nivel.nivelID))].desbloqueadaRecompensa1 =1;
+			MiNivel[Nivel.nivelID].desbloqueadaRecompensa1 =1;
 			break;
 			
 		case 9:
 			// Finishing level 9 opens level 11, and level 19 opens level 21 further down.
 			MiNivel[11].bloqueado = false;
-			MiNivel[((Nivel.nivelID))].desbloqueadaRecompensa1 =1;
+			MiNivel[Nivel.nivelID].desbloqueadaRecompensa1 =1;
 			break;
 			
 		case 10:
 			break;
 		case 11:
 			MiNitro[2].bloqueado = false;
-			MiNivel[((Nivel.nivelID))].desbloqueadaRecompensa1 =1;
+			MiNivel[Nivel.nivelID].desbloqueadaRecompensa1 =1;
 			break;
 		case 12:
 			MiParaChoques[2].bloqueado = false;
-			MiNivel[((Nivel.nivelID))].desbloqueadaRecompensa1 =1;
+			MiNivel[Nivel.nivelID].desbloqueadaRecompensa1 =1;
 			break;
 		case 13:
 			MiReparacion[2].bloqueado = false;
-			MiNivel[((Nivel.nivelID))].desbloqueadaRecompensa1 =1;
+			MiNivel[Nivel.nivelID].desbloqueadaRecompensa1 =1;
 			break;
 		case 14:
 			colorRandom();
-			MiNivel[((Nivel.nivelID))].desbloqueadaRecompensa1 =1;
+			MiNivel[Nivel.nivelID].desbloqueadaRecompensa1 =1;
 			break;
 		case 15:
 			rinRandom();
-			MiNivel[((Nivel.nivelID))].desbloqueadaRecompensa1 =1;
+			MiNivel[Nivel.nivelID].desbloqueadaRecompensa1 =1;
 			break;
 			
 		case 16:
 			colorRandom();
-			MiNivel[((Nivel.nivelID))].desbloqueadaRecompensa1 =1;
+			MiNivel[Nivel.nivelID].desbloqueadaRecompensa1 =1;
 			break;
 			
 		case 17:
 			rinRandom();
-			MiNivel[((Nivel.nivelID))].desbloqueadaRecompensa1 =1;
+			MiNivel[Nivel.nivelID].desbloqueadaRecompensa1 =1;
 			break;
 			
 		case 18:
 			MiNitro[3].bloqueado = false;
-			MiNivel[((Nivel.nivelID))].desbloqueadaRecompensa1 =1;
+			MiNivel[Nivel.nivelID].desbloqueadaRecompensa1 =1;
 			break;
 			
 		case 19:
 			MiNivel[21].bloqueado = false;
-			MiNivel[((Nivel.nivelID))].desbloqueadaRecompensa1 =1;
+			MiNivel[Nivel.nivelID].desbloqueadaRecompensa1 =1;
 			break;
 			
 		case 20:
@@ -674,79 +674,79 @@ public class PerfilJugador : MonoBehaviour {
 			
 		case 21:
 			colorRandom();
-			MiNivel[((Nivel.nivelID))].desbloqueadaRecompensa1 =1;
+			MiNivel[Nivel.nivelID].desbloqueadaRecompensa1 =1;
 			break;
 		case 22:
 			MiParaChoques[3].bloqueado = false;
-			MiNivel[((Nivel.nivelID))].desbloqueadaRecompensa1 =1;
+			MiNivel[Nivel.nivelID].desbloqueadaRecompensa1 =1;
 			break;
 		case 23:
 			rinRandom();
-			MiNivel[((Nivel.nivelID))].desbloqueadaRecompensa1 =1;
+			MiNivel[Nivel.nivelID].desbloqueadaRecompensa1 =1;
 			break;
 		case 24:
 			MiReparacion[3].bloqueado = false;
-			MiNivel[((Nivel.nivelID))].desbloqueadaRecompensa1 =1;
+			MiNivel[Nivel.nivelID].desbloqueadaRecompensa1 =1;
 			break;
 		case 25:
 			rinRandom();
-			MiNivel[((Nivel.nivelID))].desbloqueadaRecompensa1 =1;
+			MiNivel[Nivel.nivelID].desbloqueadaRecompensa1 =1;
 			break;
 		case 26:
 			colorRandom();
-			MiNivel[((Nivel.nivelID))].desbloqueadaRecompensa1 =1;
+			MiNivel[Nivel.nivelID].desbloqueadaRecompensa1 =1;
 			break;
 		case 27:
 			colorRandom();
-			MiNivel[((Nivel.nivelID))].desbloqueadaRecompensa1 =1;
+			MiNivel[Nivel.nivelID].desbloqueadaRecompensa1 =1;
 			break;
 		case 28:
 			MiReparacion[4].bloqueado = false;
-			MiNivel[((Nivel.nivelID))].desbloqueadaRecompensa1 =1;
+			MiNivel[Nivel.nivelID].desbloqueadaRecompensa1 =1;
 			break;
 		case 29:
 			colorRandom();
-			MiNivel[((Nivel.nivelID))].desbloqueadaRecompensa1 =1;
+			MiNivel[Nivel.nivelID].desbloqueadaRecompensa1 =1;
 			break;
 		case 30:
 			rinRandom();
-			MiNivel[((Nivel.nivelID))].desbloqueadaRecompensa1 =1;
+			MiNivel[Nivel.nivelID].desbloqueadaRecompensa1 =1;
 			break;
 		case 31:
 			colorRandom();
-			MiNivel[((Nivel.nivelID))].desbloqueadaRecompensa1 =1;
+			MiNivel[Nivel.nivelID].desbloqueadaRecompensa1 =1;
 			break;
 		case 32:
 			MiReparacion[5].bloqueado = false;
-			MiNivel[((Nivel.nivelID))].desbloqueadaRecompensa1 =1;
+			MiNivel[Nivel.nivelID].desbloqueadaRecompensa1 =1;
 			break;
 		case 33:
 			rinRandom();
-			MiNivel[((Nivel.nivelID))].desbloqueadaRecompensa1 =1;
+			MiNivel[Nivel.nivelID].desbloqueadaRecompensa1 =1;
 			break;
 		case 34:
 			colorRandom();
-			MiNivel[((Nivel.nivelID))].desbloqueadaRecompensa1 =1;
+			MiNivel[Nivel.nivelID].desbloqueadaRecompensa1 =1;
 			break;
 		case 35:
 			MiParaChoques[4].bloqueado = false;
-			MiNivel[((Nivel.nivelID))].desbloqueadaRecompensa1 =1;
+			MiNivel[Nivel.nivelID].desbloqueadaRecompensa1 =1;
 			break;
 		case 36:
 			colorRandom();
-			MiNivel[((Nivel.nivelID))].desbloqueadaRecompensa1 =1;
+			MiNivel[Nivel.nivelID].desbloqueadaRecompensa1 =1;
 			break;
 		case 37:
 			MiReparacion[6].bloqueado = false;
-			MiNivel[((Nivel.nivelID))].desbloqueadaRecompensa1 =1;
+			MiNivel[Nivel.nivelID].desbloqueadaRecompensa1 =1;
 			break;
 		case 38:
 			rinRandom();
-			MiNivel[((Nivel.nivelID))].desbloqueadaRecompensa1 =1;
+			MiNivel[Nivel.nivelID].desbloqueadaRecompensa1 =1;
 			break;
 		case 39:
 			MiNitro[5].bloqueado = false;
-			MiNivel[((Nivel.nivelID))].desbloqueadaRecompensa1 =1;
+			MiNivel[Nivel.nivelID].desbloqueadaRecompensa1 =1;
 			break;
 		case 40:
 			break;
